@@ -235,7 +235,7 @@ namespace CalveTix
                     theDatabaseFilespec = Globals.ConfigFileDirectory  + Globals.ConfigFile.GetParameter("Files", "StationDatabase");
                     theResult += string.Format("Database={0}, Query={1}\r\n\r\n", theDatabaseFilespec, theQuery);
                     theError = DRADAVAN.Adapter.Load_DataSet_From_Database_Using_Query(ref theResult, ref theDataSet, theDatabaseFilespec, theQuery);
-                    if (theError != DatabaseError.None)
+                    if (theError != DatabaseError.OK)
                     {
                         theResult += "Dataset NOT Loaded\r\n";
                         break;

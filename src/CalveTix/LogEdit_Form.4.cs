@@ -44,7 +44,7 @@ namespace CalveTix {
 
         private void B_Clear_EQSL_Click(object sender, EventArgs e) {
             // Process the Click Event
-            DisplayFunction("Clear LoTW QSL Info from QSL Tab");
+            DisplayFunction("Clear eQSL QSL Info from QSL Tab");
             this.COL_EQSL_QSLRDATE.Text = "";
             this.COL_EQSL_QSLSDATE.Text = "";
             this.COL_EQSL_QSL_RCVD.Text = "";

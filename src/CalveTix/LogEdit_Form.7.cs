@@ -1,18 +1,3 @@
-using FldigiDotNet;
-using HamBands;
-using HamQTH;
-using IambicKeyer;
-using JJ_CW;
-using LicenseLookup;
-using Logger_Control;
-using LogLookup;
-using LOTW;
-using LumenWorks.Framework.IO.Csv;
-using MARS_ARES_Routines;
-using N1MM_Routines;
-using NOAA_Propagation;
-using PropagationConditions;
-using QRZ_XML;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -25,12 +10,8 @@ using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Text;
 using DRADAVAN;
-using PRIRENIA_UDP;
 using CalveTix.Properties;
 using System.Windows.Forms;
-using CTY;
-using ICOM;
-using YaesuFT950;
 
 namespace CalveTix
 {
@@ -363,7 +344,7 @@ namespace CalveTix
       // T_QSY
       this.T_QSY.CharacterCasing = CharacterCasing.Upper;
       this.T_QSY.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
-      this.T_QSY.Location = new System.Drawing.Point(this.C_Default_FormWidth, 17);
+      this.T_QSY.Location = new System.Drawing.Point(C_Default_FormWidth, 17);
       this.T_QSY.Name = "T_QSY";
       this.T_QSY.Size = new System.Drawing.Size(120, 26);
       this.T_QSY.TabIndex = 60;

@@ -10,10 +10,7 @@ using System.Net.Sockets;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml;
-using FLDG;
 using DRADAVAN;
-using DRADAVAN.Configuration;
-using DRADAVAN.CW;
 using DRADAVAN.FLDIGI; 
 namespace CalveTix
 {

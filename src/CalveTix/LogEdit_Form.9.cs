@@ -1002,7 +1002,7 @@ namespace CalveTix
             // Save the DataSet to the database
             DatabaseError myErrorCode;
             myErrorCode = SaveDB(ref logQSO_Response, ref m_DataSet, m_DatabaseFilename);
-            if (myErrorCode != DatabaseError.NO_ERROR) log_QSO_Status = myErrorCode.ToString();
+            if (myErrorCode != DatabaseError.OK) log_QSO_Status = myErrorCode.ToString();
 
             // Display error information
             dbResponse = logQSO_Status + station_Response + log_QSO_Status;

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Text.RegularExpressions;
 using System.IO;
 using System.Xml;
-using WLE_Config_File_Manager;
 
 namespace DRADAVAN
 {

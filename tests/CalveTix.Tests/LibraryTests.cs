@@ -1,0 +1,45 @@
+using System.IO;
+using System.Xml;
+using DRADAVAN;
+using Xunit;
+
+namespace CalveTix.Tests
+{
+    public class LibraryTests
+    {
+        [Fact]
+        public void ConfigFile_SetsGetsReplacesAndRemovesKeysBySection()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".ini");
+            IniConfigFile cfg = new IniConfigFile(path);
+            cfg.SetParameter("URL", "ARRL.DXCC_CountryList.File", "\\list.txt");
+            cfg.SetParameter("Files (old)", "LOG_N0CALL", "a.mdb");
+            cfg.SetParameter("URL", "ARRL.DXCC_CountryList.File", "\\other.txt");
+            Assert.Equal("\\other.txt", cfg.GetParameter("URL", "ARRL.DXCC_CountryList.File"));
+            Assert.Equal("a.mdb", cfg.GetParameter("Files (old)", "LOG_N0CALL"));
+            Assert.Equal("", cfg.GetParameter("Files (old)", "ARRL.DXCC_CountryList.File"));
+            Assert.True(cfg.SectionExists("URL"));
+
+            cfg.SetParameter("URL", "ARRL.DXCC_CountryList.File", "");
+            Assert.Equal("", cfg.GetParameter("URL", "ARRL.DXCC_CountryList.File"));
+            Assert.Equal("a.mdb", new IniConfigFile(path).GetParameter("Files (old)", "LOG_N0CALL"));
+        }
+
+        [Fact]
+        public void QRZ_Info_ReadsSessionAndCallsignFromReplyWithDefaultNamespace()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<QRZDatabase version=\"1.34\" xmlns=\"http://xmldata.qrz.com\"><Callsign><call>W1AW</call>"
+                + "<fname>Hiram</fname><name/><grid>FN31pr</grid></Callsign><Session><Key>abc123</Key><Count>7</Count></Session></QRZDatabase>");
+            QRZ_Info info = new QRZ_Info();
+            info.GetSessionInfo(doc);
+            info.GetCallsignInfo(doc);
+            Assert.Equal("abc123", info.m_Key);
+            Assert.Equal("7", info.m_Count);
+            Assert.Equal("W1AW", info.m_Call);
+            Assert.Equal("FN31pr", info.m_Grid);
+            Assert.Equal("", info.m_Name);
+            Assert.Equal("", info.m_Error);
+        }
+    }
+}
