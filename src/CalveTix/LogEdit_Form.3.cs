@@ -734,7 +734,7 @@ namespace CalveTix {
       L_SelectAmp.Visible = true;
       L_SelectAnt.Visible = true;
       L_SelectRig.Visible = true;
-      L_SelectRig.Visible = true;
+      L_SelectStn.Visible = true;
 
       CB_SelectAmp.Visible = true;
       CB_SelectAnt.Visible = true;

@@ -163,7 +163,7 @@ namespace CalveTix {
                 // Extract the Fields from the selected row
                 int ID = System.Convert.ToInt32(BN_QSO_PositionItem.Text);
                 DataTable T = m_DataSet.Tables[0];
-                DataRow R = T.Rows[ID];
+                DataRow R = T.Rows[ID - 1];
                 // Generate the XML to be sent
                 XmlDocument XMLDoc = XML.XML_CreateDocument("contactinfo", "");
                 Encode_N1MM_QSO(ref XMLDoc);

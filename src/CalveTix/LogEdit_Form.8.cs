@@ -350,9 +350,9 @@ namespace CalveTix
 					
 					// These three tab pages are enabled after the prefix rules, so their controls
 					// stay usable whatever the edit mode.
-					if (tabPage.Name == "PG_Query")    	controlInLevel2.Enabled = true ;
-					if (tabPage.Name == "PG_Test")    	controlInLevel2.Enabled = true ;
-					if (tabPage.Name == "PG_Digital") 	controlInLevel2.Enabled = true ;
+					if (tabPage.Name == "PG_QUERY")    	controlInLevel2.Enabled = true ;
+					if (tabPage.Name == "PG_TEST")    	controlInLevel2.Enabled = true ;
+					if (tabPage.Name == "PG_DIGI") 	controlInLevel2.Enabled = true ;
 				}
 			}
 			

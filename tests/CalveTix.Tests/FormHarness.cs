@@ -66,9 +66,15 @@ namespace CalveTix.Tests
             throw new MissingMethodException(name);
         }
 
+        /// <summary>Clicks a button as a user does: its tab page is brought up first, and it must be enabled.</summary>
         public void Click(string buttonName)
         {
-            Get<Button>(buttonName).PerformClick();
+            Button b = Get<Button>(buttonName);
+            for (Control c = b.Parent; c != null; c = c.Parent)
+                if (c is TabPage) Get<TabControl>("TAB_Control").SelectedTab = (TabPage)c;
+            Pump(20);
+            if (!b.CanSelect) throw new InvalidOperationException(buttonName + " can't be clicked now");
+            b.PerformClick();
             Pump(50);
         }
 

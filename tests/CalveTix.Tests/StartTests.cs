@@ -1,0 +1,251 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DRADAVAN;
+using Mono.Data.Sqlite;
+using Xunit;
+
+namespace CalveTix.Tests
+{
+    /// <summary>The start-up and the window's own jobs ([start]).</summary>
+    public class StartTests
+    {
+        /// <summary>Runs SQL on a SQLite data file, as a test's setup.</summary>
+        internal static void Sql(string file, string sql)
+        {
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + file))
+            {
+                c.Open();
+                using (SqliteCommand cmd = new SqliteCommand(sql, c)) cmd.ExecuteNonQuery();
+            }
+        }
+
+        static FormHarness OpenLogWithTwoQsos()
+        {
+            FormHarness h = FormHarness.Start();
+            Sql(h.NewLog(), "INSERT INTO TABLE_HRD_CONTACTS_V01 (COL_PRIMARY_KEY, COL_CALL, COL_TIME_ON) VALUES "
+                + "(1, 'W1AW', '2024-01-02 03:04:05'), (2, 'K1JT', '2024-01-03 04:05:06')");
+            h.OpenLog();
+            return h;
+        }
+
+        [Fact]
+        public void Program_StartsWithShippedSettingsAndJournalsItsStartUp()
+        {
+            string dir = FormHarness.NewFolder();
+            File.Copy(typeof(LogEdit_Form).Assembly.Location, Path.Combine(dir, "CalveTix.exe"));
+            Process p = Process.Start(new ProcessStartInfo("mono", "CalveTix.exe") { WorkingDirectory = dir, UseShellExecute = false });
+            try
+            {
+                Func<string> journal = () => string.Concat(Directory.GetFiles(dir, "*.log").Select(File.ReadAllText));
+                DateTime end = DateTime.Now.AddSeconds(60);
+                while (!journal().Contains("Status=") && DateTime.Now < end && !p.HasExited)
+                    System.Threading.Thread.Sleep(200);
+                Assert.Contains("Status=", journal());
+                Assert.False(p.HasExited);
+            }
+            finally
+            {
+                if (!p.HasExited) p.Kill();
+            }
+        }
+
+        [Fact]
+        public void Window_OpensWithTitleStatusBarAndEveryTab()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                Assert.Contains("CalveTix", h.Form.Text);
+                Assert.True(h.Get<StatusStrip>("SS_BasicStatus").Visible);
+                TabControl tabs = h.Get<TabControl>("TAB_Control");
+                Assert.Equal(12, tabs.TabPages.Count);
+                foreach (TabPage page in tabs.TabPages)
+                    Assert.True(page.Controls.Count > 0 || page.Name == "PG_DIGI", page.Name);
+                Assert.NotNull(tabs.TabPages["PG_Propagation"]);
+            }
+        }
+
+        [Fact]
+        public void Log_OpensBrowsesSwitchesGridAndDisplayUndoesAndCloses()
+        {
+            using (FormHarness h = OpenLogWithTwoQsos())
+            {
+                Assert.True(h.Get<bool>("m_OPEN_Mode"));
+                Assert.Equal("K1JT", h.Get<TextBox>("COL_CALL").Text);
+                h.Get<BindingNavigator>("BN_QSO").MoveFirstItem.PerformClick();
+                Assert.Equal("W1AW", h.Get<TextBox>("COL_CALL").Text);
+
+                h.Click("B_Display");
+                Assert.False(h.Get<bool>("m_GRID_Mode"));
+                h.Click("B_Grid");
+                Assert.True(h.Get<bool>("m_GRID_Mode"));
+
+                h.Click("B_Edit_QSO");
+                h.Get<TextBox>("COL_CALL").Text = "XX1X";
+                h.Click("B_Save_QSO");
+                Assert.Equal("XX1X", h.Get<DataSet>("m_DataSet").Tables[0].Rows[0]["COL_CALL"]);
+                h.Click("B_UndoDB");
+                Assert.Equal("W1AW", h.Get<DataSet>("m_DataSet").Tables[0].Rows[0]["COL_CALL"]);
+
+                h.Click("B_CloseDB");
+                Assert.False(h.Get<bool>("m_OPEN_Mode"));
+            }
+        }
+
+        [Fact]
+        public void Modes_SwitchBetweenHamAndMarsAndBetweenQsoAndQsl()
+        {
+            using (FormHarness h = FormHarness.Start(cfg => cfg.SetParameter("BehaviorModes", "RadioService", "MARS")))
+            {
+                h.Click("B_MARS_Mode");
+                Assert.True(h.Get<bool>("m_MARS_Mode"));
+                Assert.Equal("MARS", Globals.ConfigFile.GetParameter("BehaviorModes", "OperatingMode"));
+                h.Click("B_HAM_Mode");
+                Assert.False(h.Get<bool>("m_MARS_Mode"));
+                Assert.Equal(FormHarness.Callsign, h.Get<TextBox>("COL_STATION_CALLSIGN").Text);
+
+                h.Click("B_QSL_Mode");
+                Assert.True(h.Get<bool>("m_QSL_Mode"));
+                h.Click("B_QSO_Mode");
+                Assert.False(h.Get<bool>("m_QSL_Mode"));
+            }
+        }
+
+        [Fact]
+        public void TimeButtonsSetUtcTimesAndClearEmptiesTheQso()
+        {
+            using (FormHarness h = OpenLogWithTwoQsos())
+            {
+                h.Click("B_Edit_QSO");
+                h.Click("B_NOW_ON_and_OFF");
+                DateTime on = DateTime.Parse(h.Get<TextBox>("COL_TIME_ON").Text);
+                Assert.InRange((DateTime.UtcNow - on).TotalMinutes, -1, 1);
+                h.Click("B_Duration_1_Hour");
+                Assert.Equal(TimeSpan.FromHours(1), DateTime.Parse(h.Get<TextBox>("COL_TIME_OFF").Text) - DateTime.Parse(h.Get<TextBox>("COL_TIME_ON").Text));
+
+                h.Click("B_Clear_QSO");
+                Assert.Equal("", h.Get<TextBox>("COL_CALL").Text);
+            }
+        }
+
+        [Fact]
+        public void MarsOptionsTickedBecomeNotesAndNotesTickTheBoxes()
+        {
+            using (FormHarness h = OpenLogWithTwoQsos())
+            {
+                h.Click("B_Edit_QSO");
+                CheckBox digital = h.Get<CheckBox>("CK_Digital");
+                digital.Checked = true;
+                h.Call("MARS_TAB_LoggingOptionsChanged", digital, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                Assert.Contains("Digital", h.Get<TextBox>("COL_NOTES").Text);
+                h.Click("B_Clear_MARS_QSO_Options");
+                Assert.False(digital.Checked);
+                h.Get<TextBox>("COL_NOTES").Text = "Digital,";
+                Assert.True(h.Get<CheckBox>("CK_Digital").Checked);
+            }
+        }
+
+        [Fact]
+        public void QslButtonsMarkReceivedSentQueuedAndClear()
+        {
+            using (FormHarness h = OpenLogWithTwoQsos())
+            {
+                h.Click("B_Edit_QSO");
+                h.Click("B_Rcvd");
+                Assert.Equal("Y", h.Get<ComboBox>("COL_QSL_RCVD").Text);
+                h.Click("B_Sent");
+                Assert.Equal("Y", h.Get<ComboBox>("COL_QSL_SENT").Text);
+                h.Click("B_QueueLOTW");
+                Assert.Equal("Q", h.Get<ComboBox>("COL_LOTW_QSL_SENT").Text);
+                h.Click("B_ClearQSL");
+                Assert.Equal("", h.Get<ComboBox>("COL_QSL_SENT").Text);
+            }
+        }
+
+        [Fact]
+        public void MasterPrefixFillsTheCountryFromTheDxccDatabase()
+        {
+            using (FormHarness h = OpenLogWithTwoQsos())
+            {
+                h.Click("B_Edit_QSO");
+                h.Get<TextBox>("COL_CALL").Text = "DL1ABC";
+                h.Click("B_MasterPrefix");
+                Assert.Equal("230", h.Get<TextBox>("COL_DXCC").Text);
+                Assert.Equal("EU", h.Get<TextBox>("COL_CONT").Text);
+            }
+        }
+
+        [Fact]
+        public void StationInfoFillsMyStationForTheQsoDate()
+        {
+            using (FormHarness h = OpenLogWithTwoQsos())
+            {
+                string stations = Path.Combine(h.Dir, "stations.db");
+                File.Copy(h.Dir + Globals.ConfigFile.GetParameter("Files", "EmptyStationDatabase").Replace('\\', '/'), stations);
+                string table = Globals.ConfigFile.GetParameter("Files", "StationDatabaseTable");
+                Sql(stations, "INSERT INTO [" + table + "] (BEGIN_DATE, END_DATE, STATION_CALLSIGN, MY_GRIDSQUARE) VALUES "
+                    + "('2020-01-01 00:00:00', '2022-12-31 00:00:00', 'N0OLD', 'EM00'), ('2023-01-01 00:00:00', '2030-12-31 00:00:00', 'N0CALL', 'FN31')");
+                Globals.ConfigFile.SetParameter("Files", FormHarness.Callsign + "_StationDatabase", "/stations.db");
+                h.Click("B_Edit_QSO");
+                h.Click("B_StationInfo");
+                Assert.Equal("FN31", h.Get<TextBox>("COL_MY_GRIDSQUARE").Text);
+            }
+        }
+
+        [Fact]
+        public void StationEquipmentIsOfferedFromTheSettings()
+        {
+            using (FormHarness h = OpenLogWithTwoQsos())
+            {
+                Globals.ConfigFile.SetParameter("RigStations", "ALL", "Home,Portable");
+                h.Click("B_Edit_QSO");
+                h.Click("B_ConfigureStation");
+                ComboBox stations = h.Get<ComboBox>("CB_SelectStn");
+                Assert.True(stations.Visible);
+                Assert.Contains("Portable", stations.Items.Cast<object>().Select(o => o.ToString()));
+            }
+        }
+
+        [Fact]
+        public void SearchLogListDeleteKeepsOnlyTheCheckedLogs()
+        {
+            using (FormHarness h = FormHarness.Start(cfg =>
+            {
+                cfg.SetParameter("SearchLogs", "LOG1", "/a.mdb");
+                cfg.SetParameter("SearchLogs", "LOG2", "/b.mdb");
+            }))
+            {
+                h.Click("B_SearchLogList_Show");
+                CheckedListBox list = h.Get<CheckedListBox>("CKLB_SearchLogList");
+                Assert.Equal(2, list.Items.Count);
+                list.SetItemChecked(1, true);
+                h.Click("B_SearchLogList_Delete");
+                Assert.Equal(new object[] { "/b.mdb" }, list.Items.Cast<object>().ToArray());
+                Assert.Equal("", Globals.ConfigFile.GetParameter("SearchLogs", "LOG2"));
+            }
+        }
+
+        [Fact]
+        public void SizeWheelLoadsAPresetAndClosingSavesThePlace()
+        {
+            using (FormHarness h = FormHarness.Start(cfg =>
+            {
+                cfg.SetParameter("Display", "Form.Width.2", "700");
+                cfg.SetParameter("Display", "Form.Height.2", "500");
+            }))
+            {
+                h.Get<NumericUpDown>("TW_SIZE").Value = 2;
+                h.Pump(50);
+                Assert.Equal(700, h.Form.Width);
+                h.Form.Location = new System.Drawing.Point(33, 44);
+                h.Form.Close();
+                h.Pump(50);
+                Assert.Equal("2", Globals.ConfigFile.GetParameter("Display", "CurrentSize"));
+                Assert.Equal("33", Globals.ConfigFile.GetParameter("Display", "Form.Location.X.2"));
+            }
+        }
+    }
+}
