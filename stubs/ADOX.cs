@@ -124,7 +124,7 @@ namespace ADOX
         public ColumnAttributesEnum Attributes { get; set; }
         public Properties Properties { get; } = new PropertyList();
 
-        // The Access SQL type of the column; text without a size is 255 long, as in Access.
+        // The Access SQL type of the column; as in Access, text without a size is 255 long and compares without case.
         internal string SqlType
         {
             get
@@ -134,8 +134,8 @@ namespace ADOX
                     case DataTypeEnum.adInteger: return "INT";
                     case DataTypeEnum.adDouble: return "DOUBLE";
                     case DataTypeEnum.adDate: return "DATETIME";
-                    case DataTypeEnum.adLongVarWChar: return "MEMO";
-                    default: return string.Format("TEXT({0})", DefinedSize > 0 ? DefinedSize : 255);
+                    case DataTypeEnum.adLongVarWChar: return "MEMO COLLATE NOCASE";
+                    default: return string.Format("TEXT({0}) COLLATE NOCASE", DefinedSize > 0 ? DefinedSize : 255);
                 }
             }
         }

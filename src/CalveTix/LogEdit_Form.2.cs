@@ -40,6 +40,8 @@ namespace CalveTix
             // This Causes The DataGrid To Display The First Table In The DataSet
             // DataMembers ARE Case Sensitive
             if (theDataSet.Tables.Count < 2) m_DataGrid.DataMember = theDataSet.Tables[0].TableName;
+            // QSOs are added by New QSO, which gives the key; the grid makes no keyless rows of its own.
+            ((DataView)((CurrencyManager)m_DataGrid.BindingContext[m_DataGrid.DataSource, m_DataGrid.DataMember]).List).AllowNew = false;
 
             // Grows the form by 100 in each direction so the new grid fits, measured from the
             // grid's bottom edge.
@@ -337,9 +339,11 @@ namespace CalveTix
             // Un-Highlight The Existing Selection
             previousRow = m_DataGrid.CurrentCell.RowNumber;
             // The old row is unselected first; otherwise Select would leave two rows highlighted.
-            m_DataGrid.UnSelect(previousRow);
+            // A row just undone or deleted is gone, and with no row left there is nothing to select.
+            if (previousRow < theBindingSource.Count) m_DataGrid.UnSelect(previousRow);
 
             currentRow = theBindingSource.Position;
+            if (currentRow < 0) return;
             // Column -1 sets the current row without choosing a column.
             m_DataGrid.CurrentCell = new DataGridCell(currentRow, -1);
             m_DataGrid.Select(currentRow);
@@ -840,7 +844,7 @@ namespace CalveTix
         {
             // Use Notes And Comments To Capture Station Specific Information
             DecodeNotesAndComments(COL_NOTES.Text + "," + COL_COMMENT.Text);
-            this.ValidateChildren();
+            if (m_EDIT_Mode) this.ValidateChildren();
         }
         /***********************************************************************/
         private void COL_NOTES_TextChanged(object sender, EventArgs e)
@@ -848,7 +852,7 @@ namespace CalveTix
         {
             // Use Notes And Comments To Capture Station Specific Information
             DecodeNotesAndComments(COL_NOTES.Text + "," + COL_COMMENT.Text);
-            this.ValidateChildren();
+            if (m_EDIT_Mode) this.ValidateChildren();
         }
 
         /***********************************************************************/

@@ -115,8 +115,13 @@ namespace CalveTix
 			m_PRIRENIA_UDP_RCVR.Stop();
 			
 			// The whole designer layout is rebuilt from scratch, and the display flags are reset
-			// to their start values.
+			// to their start values. The old controls, timers and tooltips are disposed here, on the
+			// thread that made them; left to the finalizer they would touch their handles from another.
+			Control[] myOldControls = new Control[this.Controls.Count];
+			this.Controls.CopyTo(myOldControls, 0);
 			this.Controls.Clear();
+			foreach (Control myControl in myOldControls) myControl.Dispose();
+			components.Dispose();
 			
 			base.ResetControls () ;
 		

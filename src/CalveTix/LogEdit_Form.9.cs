@@ -633,7 +633,7 @@ namespace CalveTix
                 COL_STATIONS.Text = "";
             }
 
-            this.ValidateChildren();
+            if (m_EDIT_Mode) this.ValidateChildren();
         }
 
         private bool KeywordIsPresent(string theString, string thePattern)

@@ -1103,6 +1103,8 @@ namespace CalveTix
                         }
                     }
                 }
+                // An emptied field is stored as no value, which a number or date column also takes.
+                foreach (Binding myBinding in this.BindingContext[theSource].Bindings) myBinding.Parse += (s, e) => { if ("".Equals(e.Value)) e.Value = DBNull.Value; };
             }
         }
     } // EOF Class

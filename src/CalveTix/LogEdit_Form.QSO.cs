@@ -67,6 +67,8 @@ namespace CalveTix
                 // file. A row added earlier and not yet in the file keeps its place.
                 DataRow myDataRow = myDataRowView.Row;
                 myDataRow.CancelEdit();
+                // The record before a dropped row is shown first, so the grid never points past its rows
+                if (isRecordAdded) m_BindingSource.MovePrevious();
                 if (isRecordAdded || myDataRow.RowState == DataRowState.Modified) myDataRow.RejectChanges();
             }
             // The fields are read again from the record; Mono does not refresh them on RejectChanges
@@ -128,9 +130,9 @@ namespace CalveTix
         }
 
         /// <summary>
-        /// Hz gives MHz and the band. The MHz field is not a column, so it follows the Hz field
-        /// while records are browsed, also when it is empty; the band is a column and is written
-        /// only in EDIT mode.
+        /// Hz gives MHz and the band. MHz is the same value in other units, so it follows the Hz
+        /// field in any mode, also when emptied; the band comes from the band plan and is written
+        /// only in EDIT mode, so browsing never changes a stored band.
         /// </summary>
         private void Apply_Frequency_Hz(TextBox theFreqHz, TextBox theFreqMHz, TextBox theBand)
         {

@@ -770,9 +770,10 @@ namespace DRADAVAN
 
             // The new key is one more than the largest integer key already in the table, so keys
             // 3, 7 and 5 give 8. The row being inserted is itself in the table, so its own key
-            // takes part in that maximum.
+            // takes part in that maximum; the row takes the new key, so it stays the file's key.
             theAutoKey = CalculateAutoNumberPrimaryKey(ref theDataTable, thePrimaryKeyIndex);
             theAutoKey++;
+            theDataRow[0] = theAutoKey;
 
             for (int Column = 0; Column < theDataTable.Columns.Count; Column++)
             {

@@ -15,12 +15,7 @@ namespace CalveTix.Tests
         /// <summary>A folder holding a copy of the shipped settings and Data/, made the program's folder.</summary>
         internal static string NewFolder()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "calvetix_" + Guid.NewGuid().ToString("N").Substring(0, 8));
-            string from = AppDomain.CurrentDomain.BaseDirectory;
-            Directory.CreateDirectory(Path.Combine(dir, "Data"));
-            File.Copy(Path.Combine(from, "CalveTix.ini"), Path.Combine(dir, "CalveTix.ini"));
-            foreach (string f in Directory.GetFiles(Path.Combine(from, "Data")))
-                File.Copy(f, Path.Combine(dir, "Data", Path.GetFileName(f)));
+            string dir = FormHarness.NewFolder();
             Globals.ConfigFileDirectory = dir;
             Globals.ConfigFile = new IniConfigFile(Path.Combine(dir, "CalveTix.ini"));
             return dir;
@@ -146,7 +141,7 @@ namespace CalveTix.Tests
             string result = "";
             Assert.Equal("20m", LogManager.GetFrequencyDesignator(ref result, 14074000));
             Assert.Equal("", LogManager.GetFrequencyDesignator(ref result, 14350000));
-            Assert.Equal("7074000", LogManager.GetDialFrequency(ref result, "40m"));
+            Assert.Equal("7074000", LogManager.GetDialFrequency(ref result, "40M"));
             Assert.Equal("USB", LogManager.GetDialMode(ref result, "40m"));
             string emissions = Setting("EmissionDatabase");
             Assert.Equal("LSB", Adapter.Get_Value_From_Database(emissions, Globals.ConfigFile.GetParameter("Files", "TransceiverEmissionTable"), "RigEmission", "LSB", "SubMode"));

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DRADAVAN;
@@ -18,11 +19,22 @@ namespace CalveTix.Tests
             return h;
         }
 
+        /// <summary>Saves the log, ends the program and opens the log again in a new one.</summary>
+        static FormHarness SaveAndReopen(FormHarness h)
+        {
+            h.Click("B_SaveDB");
+            string log = h.Get<string>("m_DatabaseFilename");
+            h.Dispose();
+            h = FormHarness.Start(cfg => cfg.SetParameter("Files", "LOG_" + FormHarness.Callsign, log));
+            h.OpenLog();
+            return h;
+        }
+
         static TextBox Field(FormHarness h, string name) { return h.Get<TextBox>(name); }
 
-        static DataTable Log(FormHarness h) { return h.Get<DataSet>("m_DataSet").Tables[0]; }
+        static string Mode(FormHarness h, string label) { return h.Get<Label>(label).Text; }
 
-        /// <summary>A user typing into a field (Modified is what typing sets).</summary>
+        /// <summary>What typing does to a field: its text, and Modified.</summary>
         static void Type(FormHarness h, string name, string text)
         {
             Field(h, name).Text = text;
@@ -37,83 +49,96 @@ namespace CalveTix.Tests
             h.Click("B_Save_QSO");
         }
 
-        static string[] Calls(FormHarness h)
+        static DataRow[] Qsos(FormHarness h)
         {
-            return Log(h).Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => r["COL_CALL"].ToString()).ToArray();
-        }
-
-        static void SaveAndReopen(FormHarness h)
-        {
-            h.Click("B_SaveDB");
-            h.Click("B_CloseDB");
-            h.OpenLog();
+            return h.Get<DataSet>("m_DataSet").Tables[0].Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToArray();
         }
 
         [Fact]
         public void AddFillAndSaveQso_ThenSaveLog_QsoIsThereAfterReopening()
         {
-            using (FormHarness h = OpenNewLog())
+            FormHarness h = OpenNewLog();
+            try
             {
                 h.Click("B_New_QSO");
-                Assert.Equal("EDIT MODE", h.Get<Label>("L_EditViewMode").Text);
+                Assert.Equal("EDIT MODE", Mode(h, "L_EditViewMode"));
                 Type(h, "COL_CALL", "W1AW");
                 Type(h, "COL_FREQ", "14074000");
                 Type(h, "COL_RST_SENT", "59");
                 h.Click("B_Save_QSO");
-                Assert.Equal("CHANGED", h.Get<Label>("L_DirtyCleanMode").Text);
-                Assert.Equal("VIEW MODE", h.Get<Label>("L_EditViewMode").Text);
+                Assert.Equal("CHANGED", Mode(h, "L_DirtyCleanMode"));
+                Assert.Equal("VIEW MODE", Mode(h, "L_EditViewMode"));
 
-                SaveAndReopen(h);
-                DataRow row = Log(h).Rows[Log(h).Rows.Count - 1];
-                Assert.Equal("W1AW", row["COL_CALL"].ToString());
-                Assert.Equal(14074000L, Convert.ToInt64(row["COL_FREQ"]));
-                Assert.Equal("59", row["COL_RST_SENT"].ToString());
-                Assert.Equal("UNCHANGED", h.Get<Label>("L_DirtyCleanMode").Text);
+                h = SaveAndReopen(h);
+                DataRow qso = Assert.Single(Qsos(h));
+                Assert.Equal("W1AW", qso["COL_CALL"]);
+                Assert.Equal(14074000.0, qso["COL_FREQ"]);
+                Assert.Equal("20m", qso["COL_BAND"]);
+                Assert.Equal("59", qso["COL_RST_SENT"]);
+            }
+            finally { h.Dispose(); }
+        }
+
+        [Fact]
+        public void NewQsoAfterOneWithAComment_StartsEmptyAndLeavesTheOtherUnchanged()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                Schema.SQL_Command(h.NewLog(), "INSERT INTO TABLE_HRD_CONTACTS_V01 (COL_PRIMARY_KEY, COL_CALL, COL_COMMENT, COL_QTH) VALUES (1, 'W1AW', 'HQ', 'Newington')");
+                h.OpenLog();
+                h.Click("B_New_QSO");
+                Assert.Equal("", Field(h, "COL_QTH").Text);
+                h.Click("B_Undo_QSO");
+
+                DataRow qso = Assert.Single(Qsos(h));
+                Assert.Equal(DataRowState.Unchanged, qso.RowState);
+                Assert.Equal("Newington", Field(h, "COL_QTH").Text);
             }
         }
 
         [Fact]
         public void EditThenUndo_RestoresQso_UndoOfNewQso_DropsIt()
         {
-            using (FormHarness h = OpenNewLog())
+            FormHarness h = OpenNewLog();
+            try
             {
                 AddQso(h, "W1AW", "14074000");
-                SaveAndReopen(h);
-                int count = Log(h).Rows.Count;
+                h = SaveAndReopen(h);
 
                 h.Click("B_Edit_QSO");
                 Type(h, "COL_CALL", "K1XX");
                 h.Click("B_Undo_QSO");
                 Assert.Equal("W1AW", Field(h, "COL_CALL").Text);
-                Assert.Equal(new[] { "W1AW" }, Calls(h));
-                Assert.Equal(DataRowState.Unchanged, Log(h).Rows[count - 1].RowState);
+                Assert.Equal(DataRowState.Unchanged, Assert.Single(Qsos(h)).RowState);
 
                 h.Click("B_New_QSO");
-                Assert.Equal(count + 1, Log(h).Rows.Count);
+                Assert.Equal(2, Qsos(h).Length);
                 h.Click("B_Undo_QSO");
-                Assert.Equal(count, Log(h).Rows.Count);
-                Assert.Equal("VIEW MODE", h.Get<Label>("L_EditViewMode").Text);
+                Assert.Equal("W1AW", Assert.Single(Qsos(h))["COL_CALL"]);
+                Assert.Equal("VIEW MODE", Mode(h, "L_EditViewMode"));
             }
+            finally { h.Dispose(); }
         }
 
         [Fact]
         public void DeleteQso_OnlyThatQsoIsGoneAfterSavingAndReopening()
         {
-            using (FormHarness h = OpenNewLog())
+            FormHarness h = OpenNewLog();
+            try
             {
-                // Two QSOs added in one session: the keys the log file gives them must match the rows
+                // Three QSOs added in one session and saved; the last one is deleted
                 AddQso(h, "W1AW", "14074000");
                 AddQso(h, "K1XX", "7074000");
-                SaveAndReopen(h);
                 AddQso(h, "N2YY", "3573000");
                 h.Click("B_SaveDB");
 
                 h.Get<ToolStripButton>("BN_QSO_DeleteQSO").PerformClick();
                 h.Pump(50);
-                Assert.Equal("CHANGED", h.Get<Label>("L_DirtyCleanMode").Text);
-                SaveAndReopen(h);
-                Assert.Equal(new[] { "W1AW", "K1XX" }, Calls(h).OrderByDescending(c => c).ToArray());
+                Assert.Equal("CHANGED", Mode(h, "L_DirtyCleanMode"));
+                h = SaveAndReopen(h);
+                Assert.Equal(new[] { "W1AW", "K1XX" }, Qsos(h).Select(r => r["COL_CALL"].ToString()).ToArray());
             }
+            finally { h.Dispose(); }
         }
 
         [Fact]
@@ -124,66 +149,71 @@ namespace CalveTix.Tests
                 h.Click("B_New_QSO");
                 Type(h, "COL_FREQ", "14074000");
                 Assert.Equal("14.074000", Field(h, "COL_FREQ_MHZ").Text);
-                string band20 = Field(h, "COL_BAND").Text;
-                Assert.NotEqual("", band20);
-                Assert.Equal(band20, Field(h, "COL_BAND_1").Text);
+                Assert.Equal("20m", Field(h, "COL_BAND").Text);
 
                 Type(h, "COL_FREQ_MHZ", "7.074");
                 h.Call("COL_FREQ_MHZ_Leave", null, EventArgs.Empty);
                 Assert.Equal("7074000", Field(h, "COL_FREQ").Text);
-                Assert.NotEqual(band20, Field(h, "COL_BAND").Text);
+                Assert.Equal("40m", Field(h, "COL_BAND").Text);
 
-                Type(h, "COL_BAND", band20);
+                Type(h, "COL_BAND", "80m");
                 h.Call("COL_BAND_KeyUp", null, new KeyEventArgs(Keys.Return));
-                Assert.StartsWith("14", Field(h, "COL_FREQ").Text);
-                Assert.Equal(band20, Field(h, "COL_BAND").Text);
+                Assert.Equal("3573000", Field(h, "COL_FREQ").Text);
+                Assert.Equal("3.573000", Field(h, "COL_FREQ_MHZ").Text);
+                Assert.Equal("SSB", Field(h, "COL_MODE").Text);
 
-                // Fields cleared (off-air activity) or only passed through change nothing
-                Field(h, "COL_FREQ").Text = "";
-                Assert.Equal("", Field(h, "COL_FREQ_MHZ").Text);
-                Assert.Equal(band20, Field(h, "COL_BAND").Text);
+                // A field only passed through, or cleared (off-air activity), changes nothing else
+                Field(h, "COL_BAND").Text = "20m";
                 h.Call("COL_BAND_Leave", null, EventArgs.Empty);
-                Assert.Equal("", Field(h, "COL_FREQ").Text);
+                Assert.Equal("3573000", Field(h, "COL_FREQ").Text);
+                Field(h, "COL_FREQ").Text = "";
+                Assert.Equal("20m", Field(h, "COL_BAND").Text);
             }
         }
 
         [Fact]
         public void ChangeStationCallsign_BecomesCurrentAndPicksItsLog()
         {
-            using (FormHarness h = FormHarness.Start())
+            using (FormHarness h = FormHarness.Start(cfg => cfg.SetParameter("Files", "LOG_K1ABC", "/k1abc.mdb")))
             {
-                Globals.ConfigFile.SetParameter("Files", "LOG_K1ABC", h.Dir + "/k1abc.mdb");
                 Field(h, "COL_STATION_CALLSIGN").Text = "K1ABC";
                 h.Call("COL_STATION_CALLSIGN_Leave", null, EventArgs.Empty);
 
                 Assert.Equal("K1ABC", Globals.ConfigFile.GetParameter("BehaviorModes", "Current_HAM_Callsign"));
-                Assert.Equal(h.Dir + "/k1abc.mdb", h.Get<string>("m_DatabaseFilename"));
-                Assert.Contains("k1abc.mdb", h.Get<Label>("L_LogFilename").Text);
+                Assert.Equal("/k1abc.mdb", h.Get<string>("m_DatabaseFilename"));
+                Assert.Equal("Log Filename=/k1abc.mdb", h.Get<Label>("L_LogFilename").Text);
             }
         }
 
         [Fact]
-        public void AutoFill_FillsTimeStationRigReportAndCountry()
+        public void AutoFill_FillsTimeMyStationRigReportAndCountry()
         {
             using (FormHarness h = OpenNewLog())
             {
-                h.Click("B_New_QSO");
-                Type(h, "COL_CALL", "W1AW");
+                string stations = Path.Combine(h.Dir, "stations.db");
+                File.Copy(h.Dir + Globals.ConfigFile.GetParameter("Files", "EmptyStationDatabase").Replace('\\', '/'), stations);
+                Schema.SQL_Command(stations, "INSERT INTO Station (BEGIN_DATE, END_DATE, STATION_CALLSIGN, MY_GRIDSQUARE) VALUES ('2020-01-01 00:00:00', '2099-12-31 00:00:00', 'N0CALL', 'FN31')");
+                Globals.ConfigFile.SetParameter("Files", FormHarness.Callsign + "_StationDatabase", "/stations.db");
                 typeof(LogEdit_Form).GetField("m_XCVR_TX_FrequencyHz").SetValue(h.Form, 14074000L);
                 typeof(LogEdit_Form).GetField("m_XCVR_EmissionMode").SetValue(null, "USB");
+
+                h.Click("B_New_QSO");
+                Type(h, "COL_CALL", "W1AW");
                 h.Click("B_AutoFill");
                 typeof(LogEdit_Form).GetField("m_XCVR_EmissionMode").SetValue(null, "");
 
                 Assert.Equal(DateTime.UtcNow.ToString("yyyy-MM-dd"), Field(h, "COL_TIME_ON").Text.Substring(0, 10));
-                Assert.Equal(FormHarness.Callsign, Field(h, "COL_STATION_CALLSIGN").Text);
+                Assert.Equal("N0CALL", Field(h, "COL_STATION_CALLSIGN").Text);
+                Assert.Equal("FN31", Field(h, "COL_MY_GRIDSQUARE").Text);
                 Assert.Equal("14074000", Field(h, "COL_FREQ").Text);
+                Assert.Equal("SSB", Field(h, "COL_MODE").Text);
                 Assert.Equal("59", Field(h, "COL_RST_SENT").Text);
-                Assert.NotEqual("", Field(h, "COL_COUNTRY").Text);
+                Assert.Equal("United States of America", Field(h, "COL_COUNTRY").Text);
             }
         }
 
         [Fact]
-        public void SearchLogsForCallsign_ListsItsQsos()
+        public void SearchLogsForCallsign_ListsItsQsosInColumns()
         {
             using (FormHarness h = OpenNewLog())
             {
@@ -196,11 +226,11 @@ namespace CalveTix.Tests
                 Field(h, "COL_CALL").Text = "W1AW";
                 h.Click("B_Search");
                 string[] lines = h.Get<TextBox>("T_QueryDisplay").Lines;
-                Assert.Contains("Call=W1AW", lines[0]);
+                Assert.StartsWith("Call=W1AW,", lines[0]);
                 int heading = Array.FindIndex(lines, l => l.StartsWith("Time ON"));
-                Assert.Contains("14074000", lines[heading + 1]);
-                Assert.Equal(lines[heading].IndexOf("Freq Hz") + 7, lines[heading + 1].IndexOf("14074000") + 8);
-                Assert.Single(lines.Skip(heading + 1).Where(l => l.Length > 0));
+                string qso = Assert.Single(lines.Skip(heading + 1), l => l.Length > 0);
+                Assert.Equal(lines[heading].IndexOf("Freq Hz") + "Freq Hz".Length, qso.IndexOf("14074000") + "14074000".Length);
+                Assert.Equal(lines[heading].IndexOf("Band"), qso.IndexOf("20m"));
             }
         }
     }

@@ -247,5 +247,57 @@ namespace CalveTix.Tests
                 Assert.Equal("33", Globals.ConfigFile.GetParameter("Display", "Form.Location.X.2"));
             }
         }
+
+        [Fact]
+        public void QrzLoginDialogStoresTheCredentialsAndRefusesTheDefaults()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                string user = "n0call";
+                Timer answer = new Timer { Interval = 100 };
+                answer.Tick += (sender, e) =>
+                {
+                    Dialog_LoginCredentials dialog = Application.OpenForms.OfType<Dialog_LoginCredentials>().FirstOrDefault();
+                    if (dialog == null) return;
+                    answer.Stop();
+                    dialog.UserID = user;
+                    dialog.Password = "secret";
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                answer.Start();
+                h.Call("MSI_Configure_QRZ_Login_Click", null, EventArgs.Empty);
+                Assert.Equal("n0call", Globals.ConfigFile.GetParameter("Credentials", "QRZ.USERID"));
+
+                user = "myUserID";
+                answer.Start();
+                h.Call("MSI_Configure_QRZ_Login_Click", null, EventArgs.Empty);
+                Assert.Equal("n0call", Globals.ConfigFile.GetParameter("Credentials", "QRZ.USERID"));
+            }
+        }
+
+        [Fact]
+        public void ResetConfigFileTakesTheDefaultsFile()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                File.WriteAllText(Path.Combine(h.Dir, "CalveTix.ini.ini"), "\r\n[Display]\r\nID=Fresh\r\n");
+                h.Call("MSI_Configure_ResetConfigFile_Click", null, EventArgs.Empty);
+                Assert.Equal("Fresh", Globals.ConfigFile.GetParameter("Display", "ID"));
+                Assert.Equal("", Globals.ConfigFile.GetParameter("Files", "EmptyDatabaseHRD5"));
+            }
+        }
+
+        [Fact]
+        public void HelpOpensTheHelpFileInTheBrowser()
+        {
+            string log = Path.Combine(Path.GetTempPath(), "calvetix_hosts_" + Guid.NewGuid().ToString("N") + ".log");
+            Environment.SetEnvironmentVariable("CALVETIX_HOSTS_LOG", log);
+            using (FormHarness h = FormHarness.Start())
+            {
+                h.Call("MainMenu_Help_TopOfHelp");
+                Assert.True(h.WaitFor(() => File.Exists(log) && File.ReadAllText(log).Contains("CalveTix.htm")));
+                Assert.StartsWith("IExplore.exe", File.ReadAllText(log));
+            }
+        }
     }
 }
