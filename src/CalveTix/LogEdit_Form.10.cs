@@ -720,7 +720,7 @@ namespace CalveTix
             TAB_Control.SelectTab("PG_QTH"          );
             COL_COUNTRY.Text        = theFLDIGI_Country;
             COL_GRIDSQUARE.Text     = theFLDIGI_Locator;
-            COL_COUNTRY.Text        = theFLDIGI_Notes;
+            COL_NOTES.Text          = theFLDIGI_Notes;
             COL_QTH.Text            = theFLDIGI_QTH;
             // Province is assigned after state, so it wins when fldigi reports both.
             if (theFLDIGI_State.Length > 0) COL_STATE.Text = theFLDIGI_State;

@@ -510,7 +510,7 @@ namespace CalveTix
             if (myParmValue.Length == 0)
             {
                 // Set
-                myParmValue = string.Format("StationDatabase_{0}.xlsx", m_StationCallsign);
+                myParmValue = string.Format("\\StationDatabase_{0}.xlsx", m_StationCallsign);
                 // The new file name is written to the config file before the spreadsheet exists.
                 // The check below then copies the template when the file is missing.
                 DRADAVAN.Globals.ConfigFile.SetParameter("Files", myParmName, myParmValue, "", 41);

@@ -465,8 +465,9 @@ namespace DRADAVAN
             else
             {
                 // The file setting key depends on the callsign, for example a callsign X looks up
-                // "X_StationDatabase". So each callsign needs its own entry in the Files section.
-                database_filename_key = callsign + "_StationDatabase";
+                // "StationDatabase_X", the key Configure Station writes. So each callsign needs its
+                // own entry in the Files section.
+                database_filename_key = "StationDatabase_" + callsign;
                 database_filename = Globals.ConfigFileDirectory + Globals.ConfigFile.GetParameter("Files", database_filename_key);
             }
 

@@ -193,7 +193,7 @@ namespace CalveTix.Tests
                 string stations = Path.Combine(h.Dir, "stations.db");
                 File.Copy(h.Dir + Globals.ConfigFile.GetParameter("Files", "EmptyStationDatabase").Replace('\\', '/'), stations);
                 Schema.SQL_Command(stations, "INSERT INTO Station (BEGIN_DATE, END_DATE, STATION_CALLSIGN, MY_GRIDSQUARE) VALUES ('2020-01-01 00:00:00', '2099-12-31 00:00:00', 'N0CALL', 'FN31')");
-                Globals.ConfigFile.SetParameter("Files", FormHarness.Callsign + "_StationDatabase", "/stations.db");
+                Globals.ConfigFile.SetParameter("Files", "StationDatabase_" + FormHarness.Callsign, "/stations.db");
                 typeof(LogEdit_Form).GetField("m_XCVR_TX_FrequencyHz").SetValue(h.Form, 14074000L);
                 typeof(LogEdit_Form).GetField("m_XCVR_EmissionMode").SetValue(null, "USB");
 

@@ -179,16 +179,16 @@ namespace CalveTix.Tests
         }
 
         [Fact]
-        public void StationInfoFillsMyStationForTheQsoDate()
+        public void StationInfoFillsMyStationForTheQsoDateFromTheConfiguredStationFile()
         {
             using (FormHarness h = OpenLogWithTwoQsos())
             {
-                string stations = Path.Combine(h.Dir, "stations.db");
-                File.Copy(h.Dir + Globals.ConfigFile.GetParameter("Files", "EmptyStationDatabase").Replace('\\', '/'), stations);
+                h.Call("MSI_Configure_Station_Click", null, EventArgs.Empty);
+                string stations = Path.Combine(h.Dir, "StationDatabase_" + FormHarness.Callsign + ".xlsx");
+                Assert.True(File.Exists(stations));
                 string table = Globals.ConfigFile.GetParameter("Files", "StationDatabaseTable");
                 Sql(stations, "INSERT INTO [" + table + "] (BEGIN_DATE, END_DATE, STATION_CALLSIGN, MY_GRIDSQUARE) VALUES "
                     + "('2020-01-01 00:00:00', '2022-12-31 00:00:00', 'N0OLD', 'EM00'), ('2023-01-01 00:00:00', '2030-12-31 00:00:00', 'N0CALL', 'FN31')");
-                Globals.ConfigFile.SetParameter("Files", FormHarness.Callsign + "_StationDatabase", "/stations.db");
                 h.Click("B_Edit_QSO");
                 h.Click("B_StationInfo");
                 Assert.Equal("FN31", h.Get<TextBox>("COL_MY_GRIDSQUARE").Text);
