@@ -98,6 +98,7 @@ namespace CalveTix {
             this.toolTip1.SetToolTip(this.CK_MajorRelay, "Checked into HF Net");
             this.toolTip2.SetToolTip(this.CK_MajorRelay, "While Checked into VHF Net");
             this.CK_MajorRelay.UseVisualStyleBackColor = true;
+            this.CK_MajorRelay.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MARS_TAB_LoggingOptionsChanged);
             // 
             // CK_MinorRelay
             // 
