@@ -947,6 +947,7 @@ namespace CalveTix
             this.BN_QSO_Edit_QSO.Name = "BN_QSO_Edit_QSO";
             this.BN_QSO_Edit_QSO.Size = new Size(23, 22);
             this.BN_QSO_Edit_QSO.Text = "Edit QSO";
+            this.BN_QSO_Edit_QSO.Click += new System.EventHandler(this.B_Edit_QSO_Click);
             // 
             // BN_QSO_AddNewQSO
             // 
