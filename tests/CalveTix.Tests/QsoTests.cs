@@ -55,6 +55,25 @@ namespace CalveTix.Tests
         }
 
         [Fact]
+        public void TwoQsosSavedTogether_KeepTheirOwnKeys_AndALaterEditReachesTheFile()
+        {
+            FormHarness h = OpenNewLog();
+            try
+            {
+                AddQso(h, "W1AW", "14074000");
+                AddQso(h, "K1JT", "7074000");
+                h.Click("B_SaveDB");
+                h.Click("B_Edit_QSO");
+                Type(h, "COL_CALL", "K1JT/P");
+                h.Click("B_Save_QSO");
+
+                h = SaveAndReopen(h);
+                Assert.Equal(new[] { "K1JT/P", "W1AW" }, Qsos(h).Select(r => (string)r["COL_CALL"]).OrderBy(c => c).ToArray());
+            }
+            finally { h.Dispose(); }
+        }
+
+        [Fact]
         public void AddFillAndSaveQso_ThenSaveLog_QsoIsThereAfterReopening()
         {
             FormHarness h = OpenNewLog();
