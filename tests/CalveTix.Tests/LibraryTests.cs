@@ -41,5 +41,25 @@ namespace CalveTix.Tests
             Assert.Equal("", info.m_Name);
             Assert.Equal("", info.m_Error);
         }
+
+        [Fact]
+        public void ConfigFile_ExportedCopyImportsItsSectionsBack()
+        {
+            string dir = FormHarness.NewFolder();
+            Globals.ConfigFileDirectory = dir;
+            Globals.ConfigFile = new IniConfigFile(Path.Combine(dir, "CalveTix.ini"));
+            string export = Path.Combine(dir, "export.ini");
+            Globals.ConfigFile.Backup(export);
+            IniConfigFile exported = new IniConfigFile(export);
+            Assert.Equal("IExplore.exe", exported.GetParameter("Options", "Browser"));
+
+            exported.SetParameter("Options", "Editor", "wordpad.exe");
+            exported.SetParameter("Stations", "ALL", "Home");
+            System.Collections.ArrayList sections = exported.GetSectionNames();
+            IniConfigFile.Import_Sections(export, ref sections);
+            Assert.Equal("wordpad.exe", Globals.ConfigFile.GetParameter("Options", "Editor"));
+            Assert.Equal("Home", Globals.ConfigFile.GetParameter("Stations", "ALL"));
+            Assert.Equal("OFF", Globals.ConfigFile.GetParameter("BehaviorModes", "Polling"));
+        }
     }
 }

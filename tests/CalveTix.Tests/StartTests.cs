@@ -299,5 +299,31 @@ namespace CalveTix.Tests
                 Assert.StartsWith("IExplore.exe", File.ReadAllText(log));
             }
         }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(o);
+        }
+
+        [Fact]
+        public void ConfigSectionEditSavesTheEditedSection()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                h.Call("MainMenu_Tools_EditConfigSection");
+                h.Pump(100);
+                Config_Section_Select_Form select = Application.OpenForms.OfType<Config_Section_Select_Form>().Single();
+                ComboBox sections = Field<ComboBox>(select, "CB_Select_Section");
+                sections.SelectedIndex = sections.Items.IndexOf("Options");
+                h.Pump(100);
+                Config_Section_Edit_Form edit = Application.OpenForms.OfType<Config_Section_Edit_Form>().Single();
+                TextBox contents = Field<TextBox>(edit, "T_SectionContents");
+                contents.Text = contents.Text.Replace("Editor=notepad.exe", "Editor=wordpad.exe");
+                Field<Button>(edit, "B_SAVE").PerformClick();
+                h.Pump(100);
+                Assert.Equal("wordpad.exe", Globals.ConfigFile.GetParameter("Options", "Editor"));
+                Assert.Equal("IExplore.exe", Globals.ConfigFile.GetParameter("Options", "Browser"));
+            }
+        }
     }
 }
