@@ -61,18 +61,16 @@ namespace CalveTix.Tests
             return h;
         }
 
-        static string Text(FormHarness h, string theName) { return h.Get<Control>(theName).Text; }
-
         [Fact]
         public void Polling_ShowsFldigiFrequencyModeAndModem()
         {
             using (new XmlRpcAnswer(Rig))
             using (FormHarness h = Polling())
             {
-                Assert.True(h.WaitFor(() => Text(h, "T_XCVR_CAT_Source") == "FLDIGI"));
-                Assert.Equal("14.070.000", Text(h, "T_XCVR_TX_FREQ"));
-                Assert.Equal("USB", Text(h, "T_XCVR_EmissionMode"));
-                Assert.Equal("BPSK31", Text(h, "T_XCVR_FLDIGI_Modem"));
+                Assert.True(h.WaitFor(() => h.Text("T_XCVR_CAT_Source") == "FLDIGI"));
+                Assert.Equal("14.070.000", h.Text("T_XCVR_TX_FREQ"));
+                Assert.Equal("USB", h.Text("T_XCVR_EmissionMode"));
+                Assert.Equal("BPSK31", h.Text("T_XCVR_FLDIGI_Modem"));
                 Assert.Equal(100, h.Get<Timer>("TMR_FLDIGI_Polling").Interval);
             }
         }
@@ -88,8 +86,8 @@ namespace CalveTix.Tests
                 foreach (string[] f in new[] { new[] { "COL_CALL", "W1AW" }, new[] { "COL_NAME", "Hiram" }, new[] { "COL_RST_RCVD", "599" },
                          new[] { "COL_RST_SENT", "579" }, new[] { "COL_CALL_1", "W1AW" }, new[] { "COL_QTH", "Newington" },
                          new[] { "COL_GRIDSQUARE", "FN31pr" }, new[] { "COL_STATE", "CT" }, new[] { "COL_ANT_AZ", "45" } })
-                    Assert.Equal(f[1], Text(h, f[0]));
-                Assert.Contains("Call=W1AW, Name=Hiram", Text(h, "T_Display"));
+                    Assert.Equal(f[1], h.Text(f[0]));
+                Assert.Contains("Call=W1AW, Name=Hiram", h.Text("T_Display"));
             }
         }
 
@@ -99,11 +97,11 @@ namespace CalveTix.Tests
             using (new XmlRpcAnswer(Rig))
             using (FormHarness h = NewQso(Polling()))
             {
-                Assert.True(h.WaitFor(() => Text(h, "T_XCVR_FLDIGI_Modem") == "BPSK31"));
+                Assert.True(h.WaitFor(() => h.Text("T_XCVR_FLDIGI_Modem") == "BPSK31"));
                 h.Click("B_GrabDigitalMode");
-                Assert.Equal("PSK", Text(h, "COL_MODE"));
-                Assert.Equal("PSK31", Text(h, "COL_USER_DEFINED_1"));
-                Assert.Equal("DATA", Text(h, "COL_USER_DEFINED_0"));
+                Assert.Equal("PSK", h.Text("COL_MODE"));
+                Assert.Equal("PSK31", h.Text("COL_USER_DEFINED_1"));
+                Assert.Equal("DATA", h.Text("COL_USER_DEFINED_0"));
             }
         }
 
@@ -130,14 +128,14 @@ namespace CalveTix.Tests
             using (FormHarness h = NewQso(Polling()))
             {
                 using (new XmlRpcAnswer(Rig))
-                    Assert.True(h.WaitFor(() => Text(h, "T_XCVR_CAT_Source") == "FLDIGI"));
-                Assert.True(h.WaitFor(() => Text(h, "T_XCVR_CAT_Source") == "NONE"));
+                    Assert.True(h.WaitFor(() => h.Text("T_XCVR_CAT_Source") == "FLDIGI"));
+                Assert.True(h.WaitFor(() => h.Text("T_XCVR_CAT_Source") == "NONE"));
                 Assert.Equal(2000, h.Get<Timer>("TMR_FLDIGI_Polling").Interval);
                 h.Click("B_GrabFLDIGI");
                 TextBox qsy = h.Get<TextBox>("T_QSY");
                 qsy.Text = "14.074";
                 h.Call("T_XCVR_Setting_KeyUp", qsy, new KeyEventArgs(Keys.Enter));
-                Assert.StartsWith("Call=, Name=,", Text(h, "T_Display"));
+                Assert.StartsWith("Call=, Name=,", h.Text("T_Display"));
                 Assert.StartsWith("Status: Succeeded", h.Get<ToolStripItem>("L_Status").Text);
             }
         }

@@ -66,6 +66,17 @@ namespace CalveTix.Tests
             throw new MissingMethodException(name);
         }
 
+        /// <summary>The text a control shows.</summary>
+        public string Text(string name) { return Get<Control>(name).Text; }
+
+        /// <summary>What typing into a field does: its text, and Modified.</summary>
+        public void Type(string name, string text)
+        {
+            TextBox t = Get<TextBox>(name);
+            t.Text = text;
+            t.Modified = true;
+        }
+
         /// <summary>Clicks a button as a user does: its tab page is brought up first, and it must be enabled.</summary>
         public void Click(string buttonName)
         {

@@ -34,18 +34,11 @@ namespace CalveTix.Tests
 
         static string Mode(FormHarness h, string label) { return h.Get<Label>(label).Text; }
 
-        /// <summary>What typing does to a field: its text, and Modified.</summary>
-        static void Type(FormHarness h, string name, string text)
-        {
-            Field(h, name).Text = text;
-            Field(h, name).Modified = true;
-        }
-
         static void AddQso(FormHarness h, string call, string freqHz)
         {
             h.Click("B_New_QSO");
-            Type(h, "COL_CALL", call);
-            Type(h, "COL_FREQ", freqHz);
+            h.Type("COL_CALL", call);
+            h.Type("COL_FREQ", freqHz);
             h.Click("B_Save_QSO");
         }
 
@@ -64,7 +57,7 @@ namespace CalveTix.Tests
                 AddQso(h, "K1JT", "7074000");
                 h.Click("B_SaveDB");
                 h.Click("B_Edit_QSO");
-                Type(h, "COL_CALL", "K1JT/P");
+                h.Type("COL_CALL", "K1JT/P");
                 h.Click("B_Save_QSO");
 
                 h = SaveAndReopen(h);
@@ -81,9 +74,9 @@ namespace CalveTix.Tests
             {
                 h.Click("B_New_QSO");
                 Assert.Equal("EDIT MODE", Mode(h, "L_EditViewMode"));
-                Type(h, "COL_CALL", "W1AW");
-                Type(h, "COL_FREQ", "14074000");
-                Type(h, "COL_RST_SENT", "59");
+                h.Type("COL_CALL", "W1AW");
+                h.Type("COL_FREQ", "14074000");
+                h.Type("COL_RST_SENT", "59");
                 h.Click("B_Save_QSO");
                 Assert.Equal("CHANGED", Mode(h, "L_DirtyCleanMode"));
                 Assert.Equal("VIEW MODE", Mode(h, "L_EditViewMode"));
@@ -125,7 +118,7 @@ namespace CalveTix.Tests
                 h = SaveAndReopen(h);
 
                 h.Click("B_Edit_QSO");
-                Type(h, "COL_CALL", "K1XX");
+                h.Type("COL_CALL", "K1XX");
                 h.Click("B_Undo_QSO");
                 Assert.Equal("W1AW", Field(h, "COL_CALL").Text);
                 Assert.Equal(DataRowState.Unchanged, Assert.Single(Qsos(h)).RowState);
@@ -166,16 +159,16 @@ namespace CalveTix.Tests
             using (FormHarness h = OpenNewLog())
             {
                 h.Click("B_New_QSO");
-                Type(h, "COL_FREQ", "14074000");
+                h.Type("COL_FREQ", "14074000");
                 Assert.Equal("14.074000", Field(h, "COL_FREQ_MHZ").Text);
                 Assert.Equal("20m", Field(h, "COL_BAND").Text);
 
-                Type(h, "COL_FREQ_MHZ", "7.074");
+                h.Type("COL_FREQ_MHZ", "7.074");
                 h.Call("COL_FREQ_MHZ_Leave", null, EventArgs.Empty);
                 Assert.Equal("7074000", Field(h, "COL_FREQ").Text);
                 Assert.Equal("40m", Field(h, "COL_BAND").Text);
 
-                Type(h, "COL_BAND", "80m");
+                h.Type("COL_BAND", "80m");
                 h.Call("COL_BAND_KeyUp", null, new KeyEventArgs(Keys.Return));
                 Assert.Equal("3573000", Field(h, "COL_FREQ").Text);
                 Assert.Equal("3.573000", Field(h, "COL_FREQ_MHZ").Text);
@@ -217,7 +210,7 @@ namespace CalveTix.Tests
                 typeof(LogEdit_Form).GetField("m_XCVR_EmissionMode").SetValue(null, "USB");
 
                 h.Click("B_New_QSO");
-                Type(h, "COL_CALL", "W1AW");
+                h.Type("COL_CALL", "W1AW");
                 h.Click("B_AutoFill");
                 typeof(LogEdit_Form).GetField("m_XCVR_EmissionMode").SetValue(null, "");
 

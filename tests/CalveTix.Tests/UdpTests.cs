@@ -49,21 +49,13 @@ namespace CalveTix.Tests
             }
         }
 
-        // A user typing into a field (Modified is what typing sets).
-        static void Type(FormHarness h, string name, string text)
-        {
-            TextBox t = h.Get<TextBox>(name);
-            t.Text = text;
-            t.Modified = true;
-        }
-
         static void OpenLogWithQso(FormHarness h)
         {
             h.NewLog();
             h.OpenLog();
             h.Call("B_New_QSO_Click", null, EventArgs.Empty);
-            Type(h, "COL_CALL", "K1ABC");
-            Type(h, "COL_NAME", "Ann");
+            h.Type("COL_CALL", "K1ABC");
+            h.Type("COL_NAME", "Ann");
             h.Call("B_Save_QSO_Click", null, EventArgs.Empty);
         }
 

@@ -64,7 +64,6 @@ namespace CalveTix.Tests
             });
         }
 
-        static string Text(FormHarness h, string name) { return h.Get<Control>(name).Text; }
         static string Error(FormHarness h) { return h.Get<ToolStripStatusLabel>("L_Error").Text; }
         static string DataFile(FormHarness h, string key) { return h.Dir + Globals.ConfigFile.GetParameter("URL", key).Replace('\\', '/'); }
 
@@ -80,16 +79,16 @@ namespace CalveTix.Tests
             using (FormHarness h = Start())
             {
                 LookUp(h, "W1AW");
-                Assert.Equal("Hiram Percy Maxim", Text(h, "COL_NAME"));
-                Assert.Equal("Newington", Text(h, "COL_QTH"));
-                Assert.Equal("FN31pr", Text(h, "COL_GRIDSQUARE"));
-                Assert.Equal("1", Text(h, "L_QueryCount_1"));
+                Assert.Equal("Hiram Percy Maxim", h.Text("COL_NAME"));
+                Assert.Equal("Newington", h.Text("COL_QTH"));
+                Assert.Equal("FN31pr", h.Text("COL_GRIDSQUARE"));
+                Assert.Equal("1", h.Text("L_QueryCount_1"));
                 LookUp(h, "G3ABC");
-                Assert.Equal("John Smith", Text(h, "COL_NAME"));
-                Assert.Equal("London", Text(h, "COL_QTH"));
-                Assert.Equal("223", Text(h, "COL_DXCC"));
-                Assert.Equal("2", Text(h, "L_QueryCount_1"));
-                Assert.Equal("Wed Jan 1 12:34:03 2031", Text(h, "L_Subscription_1"));
+                Assert.Equal("John Smith", h.Text("COL_NAME"));
+                Assert.Equal("London", h.Text("COL_QTH"));
+                Assert.Equal("223", h.Text("COL_DXCC"));
+                Assert.Equal("2", h.Text("L_QueryCount_1"));
+                Assert.Equal("Wed Jan 1 12:34:03 2031", h.Text("L_Subscription_1"));
                 Assert.Contains("None", Error(h));
             }
         }
@@ -105,7 +104,7 @@ namespace CalveTix.Tests
                 Globals.ConfigFile.SetParameter("Credentials", "QRZ.PASSWORD", "secret");
                 LookUp(h, "K9ZZZ");
                 Assert.Contains("Not found: K9ZZZ", Error(h));
-                Assert.Equal("unchanged", Text(h, "COL_NAME"));
+                Assert.Equal("unchanged", h.Text("COL_NAME"));
             }
         }
 
@@ -118,9 +117,9 @@ namespace CalveTix.Tests
             using (FormHarness h = Start())
             {
                 h.Call("B_NOAA_Propagation_1_Click", null, EventArgs.Empty);
-                Assert.Equal("166", Text(h, "COL_SFI"));
-                Assert.Equal("5", Text(h, "COL_A_INDEX"));
-                Assert.Equal("2", Text(h, "COL_K_INDEX"));
+                Assert.Equal("166", h.Text("COL_SFI"));
+                Assert.Equal("5", h.Text("COL_A_INDEX"));
+                Assert.Equal("2", h.Text("COL_K_INDEX"));
             }
         }
 
