@@ -1104,7 +1104,18 @@ namespace CalveTix
                     }
                 }
                 // An emptied field is stored as no value, which a number or date column also takes.
-                foreach (Binding myBinding in this.BindingContext[theSource].Bindings) myBinding.Parse += (s, e) => { if ("".Equals(e.Value)) e.Value = DBNull.Value; };
+                foreach (Binding myBinding in this.BindingContext[theSource].Bindings)
+                {
+                    myBinding.Parse += (s, e) => { if ("".Equals(e.Value)) e.Value = DBNull.Value; };
+                    // Mono refreshes no other field of a column when one writes it, so the copies of a
+                    // field show its text as it changes; and a field on a tab page never shown gets its
+                    // window here, without which Mono's binding writes nothing.
+                    Control myField = myBinding.Control;
+                    foreach (Binding myCopy in this.BindingContext[theSource].Bindings)
+                        if (myCopy != myBinding && myCopy.BindingMemberInfo.BindingField == myBinding.BindingMemberInfo.BindingField)
+                            myField.TextChanged += (s, e) => myCopy.Control.Text = myField.Text;
+                    if (!myField.IsHandleCreated) myField.Handle.ToString();
+                }
             }
         }
     } // EOF Class

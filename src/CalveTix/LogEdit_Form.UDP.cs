@@ -158,10 +158,11 @@ namespace CalveTix
                 if (myName == "band") myValue = ADIF.Convert_Band_MHz_to_Wavelength(myValue);
                 if (myName.EndsWith("freq")) myValue += "0";
                 myDataRow[c_N1MM_QSO_Fields[i, 1]] = myValue;
+                // Each column's fields are read back from the row as it is set, so no validation (COL_COMMENT's
+                // handler makes one, Save_QSO another) writes their old text over it.
+                foreach (Binding myBinding in m_BindingSource.CurrencyManager.Bindings)
+                    if (myBinding.BindingMemberInfo.BindingField == c_N1MM_QSO_Fields[i, 1]) myBinding.ReadValue();
             }
-            // The bound fields are read back from the row, so Save_QSO's validation does not write
-            // their old text over it.
-            foreach (Binding myBinding in m_BindingSource.CurrencyManager.Bindings) myBinding.ReadValue();
         }
     }
 }

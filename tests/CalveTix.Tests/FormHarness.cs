@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -114,6 +116,15 @@ namespace CalveTix.Tests
             Globals.ConfigFile.SetParameter("Files", "LOG_" + Callsign, path);
             Call("ShowCurrentDatabaseFilename");
             return path;
+        }
+
+        /// <summary>The QSOs that the log file holds.</summary>
+        public static DataRow[] SavedQsos(string log)
+        {
+            DataSet saved = new DataSet();
+            string result = "";
+            Adapter.Load_DataSet_From_Database_Using_Query(ref result, ref saved, log, "SELECT * FROM TABLE_HRD_CONTACTS_V01");
+            return saved.Tables[0].Rows.Cast<DataRow>().ToArray();
         }
 
         public void OpenLog()

@@ -92,6 +92,31 @@ namespace CalveTix.Tests
         }
 
         [Fact]
+        public void AfterTheMarsTabWasShown_TypedCallAndName_AreSavedAsShown()
+        {
+            FormHarness h = OpenNewLog();
+            try
+            {
+                // The MARS tab holds copies of both fields (COL_CALL_1, COL_NAME_1), bound to the same columns
+                TabControl tabs = h.Get<TabControl>("TAB_Control");
+                TabPage first = tabs.SelectedTab;
+                tabs.SelectTab("PG_MARS");
+                h.Pump(20);
+                tabs.SelectedTab = first;
+                h.Click("B_New_QSO");
+                h.Type("COL_CALL", "CC1CCC");
+                h.Type("COL_NAME", "Carl");
+                Assert.Equal("CC1CCC", Field(h, "COL_CALL_1").Text);
+                h.Click("B_Save_QSO");
+
+                h = SaveAndReopen(h);
+                DataRow qso = Assert.Single(Qsos(h));
+                Assert.Equal(new object[] { "CC1CCC", "Carl" }, new[] { qso["COL_CALL"], qso["COL_NAME"] });
+            }
+            finally { h.Dispose(); }
+        }
+
+        [Fact]
         public void NewQsoAfterOneWithAComment_StartsEmptyAndLeavesTheOtherUnchanged()
         {
             using (FormHarness h = FormHarness.Start())

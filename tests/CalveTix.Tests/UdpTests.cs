@@ -88,17 +88,15 @@ namespace CalveTix.Tests
                 h.OpenLog();
                 Poll(h, 2);
                 h.Click("B_Options_LOG");
-                Send("N1MM.UDP.RX.PORT.RIG", "<contactinfo><call>W1AW</call><timestamp>2024-01-15 12:34:56</timestamp>" +
+                Send("N1MM.UDP.RX.PORT.RIG", "<contactinfo><call>W1AW</call><mycall>K1ABC</mycall><timestamp>2024-01-15 12:34:56</timestamp>" +
                     "<band>14</band><rxfreq>1407500</rxfreq><txfreq>1407400</txfreq><mode>USB</mode><snt>59</snt>" +
-                    "<rcv>57</rcv><name>Hiram</name><comment></comment></contactinfo>");
+                    "<rcv>57</rcv><name>Hiram</name><comment>tnx qso</comment></contactinfo>");
                 Assert.True(h.WaitFor(() => h.Get<DataSet>("m_DataSet").Tables[0].Rows.Count == 1));
 
-                DataSet saved = new DataSet();
-                string result = "";
-                Adapter.Load_DataSet_From_Database_Using_Query(ref result, ref saved, log, "SELECT * FROM TABLE_HRD_CONTACTS_V01");
-                DataRow r = saved.Tables[0].Rows[0];
-                Assert.Equal(new object[] { "W1AW", "20m", "USB", "59", "57", "Hiram" },
-                    new object[] { r["COL_CALL"], r["COL_BAND"], r["COL_MODE"], r["COL_RST_SENT"], r["COL_RST_RCVD"], r["COL_NAME"] });
+                DataRow r = FormHarness.SavedQsos(log)[0];
+                // The comment's field handler validates the form while the row is being filled: no field writes over it
+                Assert.Equal(new object[] { "W1AW", "20m", "USB", "59", "57", "Hiram", "tnx qso", "K1ABC" },
+                    new object[] { r["COL_CALL"], r["COL_BAND"], r["COL_MODE"], r["COL_RST_SENT"], r["COL_RST_RCVD"], r["COL_NAME"], r["COL_COMMENT"], r["COL_STATION_CALLSIGN"] });
                 Assert.Equal(14074000L, Convert.ToInt64(r["COL_FREQ"]));
                 Assert.Equal(14075000L, Convert.ToInt64(r["COL_FREQ_RX"]));
                 Assert.Equal(new DateTime(2024, 1, 15, 12, 34, 56), Convert.ToDateTime(r["COL_TIME_ON"]));

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -116,10 +117,19 @@ namespace CalveTix.Tests
                 + "The estimated planetary K-index at 1800 UTC on 10 January was 1.67.\n");
             using (FormHarness h = Start())
             {
+                // The fields lie on the Propagation tab, never shown here; the QSO saved takes them all the same
+                string log = h.NewLog();
+                h.OpenLog();
+                h.Click("B_New_QSO");
                 h.Call("B_NOAA_Propagation_1_Click", null, EventArgs.Empty);
                 Assert.Equal("166", h.Text("COL_SFI"));
                 Assert.Equal("5", h.Text("COL_A_INDEX"));
                 Assert.Equal("2", h.Text("COL_K_INDEX"));
+                h.Click("B_Save_QSO");
+                h.Click("B_SaveDB");
+
+                DataRow qso = FormHarness.SavedQsos(log)[0];
+                Assert.Equal(new[] { "166", "5", "2" }, new[] { qso["COL_SFI"].ToString(), qso["COL_A_INDEX"].ToString(), qso["COL_K_INDEX"].ToString() });
             }
         }
 
