@@ -97,7 +97,8 @@ namespace CalveTix.Tests
             FormHarness h = OpenNewLog();
             try
             {
-                // The MARS tab holds copies of both fields (COL_CALL_1, COL_NAME_1), bound to the same columns
+                // The MARS tab holds copies of the fields (COL_CALL_1, COL_NAME_1, COL_STATION_CALLSIGN_1), bound
+                // to the same columns; the station's call, shown since the start, is not filled by the empty log
                 TabControl tabs = h.Get<TabControl>("TAB_Control");
                 TabPage first = tabs.SelectedTab;
                 tabs.SelectTab("PG_MARS");
@@ -111,7 +112,7 @@ namespace CalveTix.Tests
 
                 h = SaveAndReopen(h);
                 DataRow qso = Assert.Single(Qsos(h));
-                Assert.Equal(new object[] { "CC1CCC", "Carl" }, new[] { qso["COL_CALL"], qso["COL_NAME"] });
+                Assert.Equal(new object[] { "CC1CCC", "Carl", FormHarness.Callsign }, new[] { qso["COL_CALL"], qso["COL_NAME"], qso["COL_STATION_CALLSIGN"] });
             }
             finally { h.Dispose(); }
         }
