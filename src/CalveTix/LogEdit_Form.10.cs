@@ -750,7 +750,7 @@ namespace CalveTix
             if (COL_TIME_ON.Text.Length > 0) theQSO_DateTime = COL_TIME_ON.Text;
             else                             theQSO_DateTime = m_QSL_Mode? COL_TIME_ON.Text : theUTC;
             if (!(theQSO_DateTime.Length > 0))
-            { theErrorCode = DatabaseError.QueryError; L_Error.Text = "Error=No Time ON Given in QSL Mode"; }
+            { theErrorCode = DatabaseError.QueryError; T_Display.Text = "Error=No Time ON Given in QSL Mode"; return theErrorCode; }
 
             DataRow theRow = null;
             theErrorCode = LogManager.GetStationInfo(ref theResult, ref theRow, theLogType, theQSO_DateTime, "", "", "");

@@ -196,6 +196,21 @@ namespace CalveTix.Tests
         }
 
         [Fact]
+        public void StationInfoInQslModeWithNoTimeOnSaysSoAndGoesOn()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                h.NewLog();
+                h.OpenLog();
+                h.Call("MSI_Configure_Station_Click", null, EventArgs.Empty);
+                h.Click("B_QSL_Mode");
+                h.Click("B_New_QSO");
+                h.Click("B_StationInfo");
+                Assert.Contains("No Time ON Given in QSL Mode", h.Text("T_Display"));
+            }
+        }
+
+        [Fact]
         public void StationEquipmentIsOfferedFromTheSettings()
         {
             using (FormHarness h = OpenLogWithTwoQsos())
