@@ -447,11 +447,7 @@ namespace CalveTix
         //--------------------------------
         {
             //-- Find Selected QSO
-            int myRow =  Convert.ToInt32(BN_QSO_PositionItem.Text) -1;
-            // BN_QSO_PositionItem shows a position that starts at 1, so one is taken away to get
-            // the row index. For example, "3" selects Rows[2]. Only the first table is used.
-            DataTable theTable = m_DataSet.Tables[0];
-            DataRow   theRow = theTable.Rows[myRow];
+            DataRow   theRow = ((DataRowView)m_BindingSource.Current).Row;
 
             //-- Construct Complete QSL Message
             XmlDocument QSL_Message_Doc = DRADAVAN.XML.XML_CreateDocument("","");

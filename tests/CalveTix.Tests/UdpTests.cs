@@ -163,5 +163,28 @@ namespace CalveTix.Tests
                 Assert.Contains("K1ABC", d.DocumentElement.InnerXml);
             }
         }
+
+        [Fact]
+        public void PrintQsl_AfterADeleteAndSaveDb_SendsTheQsoShown()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                OpenLogWithQso(h);
+                foreach (string call in new[] { "W1AW", "N2YY" })
+                {
+                    h.Call("B_New_QSO_Click", null, EventArgs.Empty);
+                    h.Type("COL_CALL", call);
+                    h.Call("B_Save_QSO_Click", null, EventArgs.Empty);
+                }
+                h.Click("B_SaveDB");
+                h.Get<BindingNavigator>("BN_QSO").MoveFirstItem.PerformClick();
+                h.Get<ToolStripButton>("BN_QSO_DeleteQSO").PerformClick();
+                h.Click("B_SaveDB");
+                h.Get<BindingNavigator>("BN_QSO").MoveLastItem.PerformClick();
+                Poll(h, 2);
+                XmlDocument d = Receive(h, "PRIRENIA.UDP.TX.PORT", "B_PrintQSL");
+                Assert.Contains("N2YY", d.DocumentElement.InnerXml);
+            }
+        }
     }
 }
