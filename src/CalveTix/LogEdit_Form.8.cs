@@ -130,7 +130,9 @@ namespace CalveTix
 
 			Initialize () ;
 
+			LogEdit_Form_Load_Config();
 			InitializeDisplay();
+			SelectRadioService();
 		}
 
 		// ------------------------------------------------------------------------

@@ -264,6 +264,20 @@ namespace CalveTix.Tests
         }
 
         [Fact]
+        public void CloseDbReturnsToTheStartUpServiceMarsButtonAndSizeWheel()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                h.NewLog();
+                h.OpenLog();
+                h.Click("B_CloseDB");
+                Assert.Equal("HAM radio service", h.Text("L_RadioService"));
+                Assert.False(h.Get<Button>("B_MARS_Mode").Visible);
+                Assert.Equal(6, h.Get<NumericUpDown>("TW_SIZE").Value);
+            }
+        }
+
+        [Fact]
         public void QrzLoginDialogStoresTheCredentialsAndRefusesTheDefaults()
         {
             using (FormHarness h = FormHarness.Start())
