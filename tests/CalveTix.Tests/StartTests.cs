@@ -196,6 +196,21 @@ namespace CalveTix.Tests
         }
 
         [Fact]
+        public void StationInfoInQslModeWithNoTimeOnSaysSoAndGoesOn()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                h.NewLog();
+                h.OpenLog();
+                h.Call("MSI_Configure_Station_Click", null, EventArgs.Empty);
+                h.Click("B_QSL_Mode");
+                h.Click("B_New_QSO");
+                h.Click("B_StationInfo");
+                Assert.Contains("No Time ON Given in QSL Mode", h.Text("T_Display"));
+            }
+        }
+
+        [Fact]
         public void StationEquipmentIsOfferedFromTheSettings()
         {
             using (FormHarness h = OpenLogWithTwoQsos())
@@ -245,6 +260,20 @@ namespace CalveTix.Tests
                 h.Pump(50);
                 Assert.Equal("2", Globals.ConfigFile.GetParameter("Display", "CurrentSize"));
                 Assert.Equal("33", Globals.ConfigFile.GetParameter("Display", "Form.Location.X.2"));
+            }
+        }
+
+        [Fact]
+        public void CloseDbReturnsToTheStartUpServiceMarsButtonAndSizeWheel()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                h.NewLog();
+                h.OpenLog();
+                h.Click("B_CloseDB");
+                Assert.Equal("HAM radio service", h.Text("L_RadioService"));
+                Assert.False(h.Get<Button>("B_MARS_Mode").Visible);
+                Assert.Equal(6, h.Get<NumericUpDown>("TW_SIZE").Value);
             }
         }
 
