@@ -80,6 +80,33 @@ namespace CalveTix.Tests
         }
 
         [Fact]
+        public void UdpPollAndGrabSignalLevel_ClickedAsMonoDoes_TakeTheirPartFromThePointer()
+        {
+            // Mono's Button, like PerformClick, raises Click with EventArgs.Empty
+            using (FormHarness h = FormHarness.Start())
+            {
+                Button b = h.Get<Button>("B_UDP_Polling");
+                Cursor.Position = b.PointToScreen(new Point(b.Width - 3, 5));
+                h.Click("B_UDP_Polling");
+                Assert.True(h.Get<Timer>("TMR_DisplayPolling").Enabled);
+                Cursor.Position = b.PointToScreen(new Point(3, 5));
+                h.Click("B_UDP_Polling");
+                Assert.False(h.Get<Timer>("TMR_DisplayPolling").Enabled);
+
+                h.NewLog();
+                h.OpenLog();
+                h.Click("B_New_QSO");
+                b = h.Get<Button>("B_GrabSignalLevel");
+                Cursor.Position = b.PointToScreen(new Point(3, 5));
+                h.Click("B_GrabSignalLevel");
+                Assert.Equal(-100, h.Form.m_XCVR_MaximumSignalLevel);
+                Cursor.Position = b.PointToScreen(new Point(b.Width - 3, 5));
+                h.Click("B_GrabSignalLevel");
+                Assert.Equal("50", h.Text("COL_RST_SENT"));
+            }
+        }
+
+        [Fact]
         public void ContactinfoDatagram_WithOptionsLogAndALogOpen_BecomesASavedQso()
         {
             using (FormHarness h = FormHarness.Start())
