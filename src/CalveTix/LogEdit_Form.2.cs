@@ -336,6 +336,15 @@ namespace CalveTix
         {
             int previousRow, currentRow;
 
+            // Mono's DataGrid, told of the first row of an empty list before it has a line for it, throws
+            // in its CurrentCell setter and then ignores that setter for good; bound anew (again without
+            // a new-row line) it has the line from the start.
+            if (m_DataGrid.VisibleRowCount == 0 && theBindingSource.Count > 0)
+            {
+                m_DataGrid.BindingContext = new BindingContext();
+                ((DataView)((CurrencyManager)m_DataGrid.BindingContext[m_DataGrid.DataSource, m_DataGrid.DataMember]).List).AllowNew = false;
+            }
+
             // Un-Highlight The Existing Selection
             previousRow = m_DataGrid.CurrentCell.RowNumber;
             // The old row is unselected first; otherwise Select would leave two rows highlighted.

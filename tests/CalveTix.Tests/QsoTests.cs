@@ -133,6 +133,24 @@ namespace CalveTix.Tests
         }
 
         [Fact]
+        public void LogStartedEmpty_GridAndNavigatorFollowEachOther()
+        {
+            using (FormHarness h = OpenNewLog())
+            {
+                AddQso(h, "W1AW", "14074000");
+                AddQso(h, "K1XX", "7074000");
+                DataGrid grid = h.Get<DataGrid>("m_DataGrid");
+                BindingSource source = h.Get<BindingNavigator>("BN_QSO").BindingSource;
+                Assert.Equal(1, source.Position);
+                Assert.Equal(1, grid.CurrentRowIndex);
+
+                grid.CurrentCell = new DataGridCell(0, 0);
+                Assert.Equal(0, source.Position);
+                Assert.Equal("W1AW", Field(h, "COL_CALL").Text);
+            }
+        }
+
+        [Fact]
         public void DeleteQso_OnlyThatQsoIsGoneAfterSavingAndReopening()
         {
             FormHarness h = OpenNewLog();
