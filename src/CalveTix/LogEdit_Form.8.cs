@@ -119,6 +119,10 @@ namespace CalveTix
 			// thread that made them; left to the finalizer they would touch their handles from another.
 			Control[] myOldControls = new Control[this.Controls.Count];
 			this.Controls.CopyTo(myOldControls, 0);
+			// The grid goes first: Mono hands the focus on to the next old control as the focused one
+			// goes, and the grid, so entered, edits its current cell, which a dropped QSO may have left
+			// past its last row.
+			this.Controls.Remove(m_DataGrid);
 			this.Controls.Clear();
 			foreach (Control myControl in myOldControls) myControl.Dispose();
 			components.Dispose();

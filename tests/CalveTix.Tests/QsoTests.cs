@@ -151,6 +151,25 @@ namespace CalveTix.Tests
         }
 
         [Fact]
+        public void CloseLog_OfOneQsoLeftByDeletingTheLast_Closes()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                string log = h.NewLog();
+                Schema.SQL_Command(log, "INSERT INTO TABLE_HRD_CONTACTS_V01 (COL_PRIMARY_KEY, COL_CALL) VALUES (1, 'W1AW')");
+                Schema.SQL_Command(log, "INSERT INTO TABLE_HRD_CONTACTS_V01 (COL_PRIMARY_KEY, COL_CALL) VALUES (2, 'K1XX')");
+                h.OpenLog();
+                h.Get<ToolStripButton>("BN_QSO_DeleteQSO").PerformClick();
+                Assert.Single(Qsos(h));
+
+                // A pressed Close DB has the focus, which Mono hands on as the old controls are cleared
+                h.Get<Button>("B_CloseDB").Focus();
+                h.Click("B_CloseDB");
+                Assert.Equal("CLOSED", Mode(h, "L_OpenClosedMode"));
+            }
+        }
+
+        [Fact]
         public void DeleteQso_OnlyThatQsoIsGoneAfterSavingAndReopening()
         {
             FormHarness h = OpenNewLog();
