@@ -1012,6 +1012,9 @@ namespace CalveTix
 		{
 			DataRowState theState;
 			
+			// The QSOs to be dropped are left first, as Undo_QSO does, so the grid never points past its rows
+			while (m_BindingSource.Position > 0 && ((DataRowView) m_BindingSource.Current).Row.RowState == DataRowState.Added) m_BindingSource.MovePrevious () ;
+
 			foreach (DataTable dt in m_DataSet.Tables)
 			{
 				// The rows are copied into an ArrayList first. RejectChanges on an Added row
@@ -1062,6 +1065,8 @@ namespace CalveTix
 					}
 				}
 			}
+			// The fields are read again from the record; Mono does not refresh them on RejectChanges
+			m_BindingSource.ResetBindings(false);
 			m_DIRTY_Mode = false ;
 			PerformDirtyCleanMode () ;
 			EnableControls () ;

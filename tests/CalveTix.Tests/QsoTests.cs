@@ -133,6 +133,25 @@ namespace CalveTix.Tests
         }
 
         [Fact]
+        public void UndoLog_AfterAnEditOrANewQso_ShowsTheQsoAsInTheFile()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                Schema.SQL_Command(h.NewLog(), "INSERT INTO TABLE_HRD_CONTACTS_V01 (COL_PRIMARY_KEY, COL_CALL, COL_COMMENT) VALUES (1, 'W1AW', 'HQ')");
+                h.OpenLog();
+                h.Click("B_Edit_QSO");
+                h.Type("COL_COMMENT", "edited");
+                h.Click("B_Save_QSO");
+                h.Click("B_UndoDB");
+                Assert.Equal("HQ", Field(h, "COL_COMMENT").Text);
+
+                AddQso(h, "K1XX", "7074000");
+                h.Click("B_UndoDB");
+                Assert.Equal("W1AW", Field(h, "COL_CALL").Text);
+            }
+        }
+
+        [Fact]
         public void LogStartedEmpty_GridAndNavigatorFollowEachOther()
         {
             using (FormHarness h = OpenNewLog())
