@@ -119,6 +119,10 @@ namespace CalveTix
 			// thread that made them; left to the finalizer they would touch their handles from another.
 			Control[] myOldControls = new Control[this.Controls.Count];
 			this.Controls.CopyTo(myOldControls, 0);
+			// The grid goes first: Mono hands the focus on to the next old control as the focused one
+			// goes, and the grid, so entered, edits its current cell, which a dropped QSO may have left
+			// past its last row.
+			this.Controls.Remove(m_DataGrid);
 			this.Controls.Clear();
 			foreach (Control myControl in myOldControls) myControl.Dispose();
 			components.Dispose();
@@ -1010,6 +1014,9 @@ namespace CalveTix
 		{
 			DataRowState theState;
 			
+			// The QSOs to be dropped are left first, as Undo_QSO does, so the grid never points past its rows
+			while (m_BindingSource.Position > 0 && ((DataRowView) m_BindingSource.Current).Row.RowState == DataRowState.Added) m_BindingSource.MovePrevious () ;
+
 			foreach (DataTable dt in m_DataSet.Tables)
 			{
 				// The rows are copied into an ArrayList first. RejectChanges on an Added row
@@ -1060,6 +1067,8 @@ namespace CalveTix
 					}
 				}
 			}
+			// The fields are read again from the record; Mono does not refresh them on RejectChanges
+			m_BindingSource.ResetBindings(false);
 			m_DIRTY_Mode = false ;
 			PerformDirtyCleanMode () ;
 			EnableControls () ;

@@ -159,6 +159,62 @@ namespace CalveTix.Tests
         }
 
         [Fact]
+        public void UndoLog_AfterAnEditOrANewQso_ShowsTheQsoAsInTheFile()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                Schema.SQL_Command(h.NewLog(), "INSERT INTO TABLE_HRD_CONTACTS_V01 (COL_PRIMARY_KEY, COL_CALL, COL_COMMENT) VALUES (1, 'W1AW', 'HQ')");
+                h.OpenLog();
+                h.Click("B_Edit_QSO");
+                h.Type("COL_COMMENT", "edited");
+                h.Click("B_Save_QSO");
+                h.Click("B_UndoDB");
+                Assert.Equal("HQ", Field(h, "COL_COMMENT").Text);
+
+                AddQso(h, "K1XX", "7074000");
+                h.Click("B_UndoDB");
+                Assert.Equal("W1AW", Field(h, "COL_CALL").Text);
+            }
+        }
+
+        [Fact]
+        public void LogStartedEmpty_GridAndNavigatorFollowEachOther()
+        {
+            using (FormHarness h = OpenNewLog())
+            {
+                AddQso(h, "W1AW", "14074000");
+                AddQso(h, "K1XX", "7074000");
+                DataGrid grid = h.Get<DataGrid>("m_DataGrid");
+                BindingSource source = h.Get<BindingNavigator>("BN_QSO").BindingSource;
+                Assert.Equal(1, source.Position);
+                Assert.Equal(1, grid.CurrentRowIndex);
+
+                grid.CurrentCell = new DataGridCell(0, 0);
+                Assert.Equal(0, source.Position);
+                Assert.Equal("W1AW", Field(h, "COL_CALL").Text);
+            }
+        }
+
+        [Fact]
+        public void CloseLog_OfOneQsoLeftByDeletingTheLast_Closes()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                string log = h.NewLog();
+                Schema.SQL_Command(log, "INSERT INTO TABLE_HRD_CONTACTS_V01 (COL_PRIMARY_KEY, COL_CALL) VALUES (1, 'W1AW')");
+                Schema.SQL_Command(log, "INSERT INTO TABLE_HRD_CONTACTS_V01 (COL_PRIMARY_KEY, COL_CALL) VALUES (2, 'K1XX')");
+                h.OpenLog();
+                h.Get<ToolStripButton>("BN_QSO_DeleteQSO").PerformClick();
+                Assert.Single(Qsos(h));
+
+                // A pressed Close DB has the focus, which Mono hands on as the old controls are cleared
+                h.Get<Button>("B_CloseDB").Focus();
+                h.Click("B_CloseDB");
+                Assert.Equal("CLOSED", Mode(h, "L_OpenClosedMode"));
+            }
+        }
+
+        [Fact]
         public void DeleteQso_OnlyThatQsoIsGoneAfterSavingAndReopening()
         {
             FormHarness h = OpenNewLog();
