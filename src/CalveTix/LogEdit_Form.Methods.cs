@@ -1104,16 +1104,12 @@ namespace CalveTix
                 {
                     myBinding.Parse += (s, e) => { if ("".Equals(e.Value)) e.Value = DBNull.Value; };
                     // Mono refreshes no other field of a column when one writes it, so the copies of a
-                    // field show its text from the start (an empty log fills none of them) and as it
-                    // changes; and a field on a tab page never shown gets its window here, without which
-                    // Mono's binding writes nothing.
+                    // field show its text as it changes; and a field on a tab page never shown gets its
+                    // window here, without which Mono's binding writes nothing.
                     Control myField = myBinding.Control;
                     foreach (Binding myCopy in this.BindingContext[theSource].Bindings)
                         if (myCopy != myBinding && myCopy.BindingMemberInfo.BindingField == myBinding.BindingMemberInfo.BindingField)
-                        {
-                            if (myField.Name == myBinding.BindingMemberInfo.BindingField) myCopy.Control.Text = myField.Text;
                             myField.TextChanged += (s, e) => myCopy.Control.Text = myField.Text;
-                        }
                     if (!myField.IsHandleCreated) myField.Handle.ToString();
                 }
             }

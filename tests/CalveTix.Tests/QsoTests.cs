@@ -97,8 +97,7 @@ namespace CalveTix.Tests
             FormHarness h = OpenNewLog();
             try
             {
-                // The MARS tab holds copies of the fields (COL_CALL_1, COL_NAME_1, COL_STATION_CALLSIGN_1), bound
-                // to the same columns; the station's call, shown since the start, is not filled by the empty log
+                // The MARS tab holds copies of both fields (COL_CALL_1, COL_NAME_1), bound to the same columns
                 TabControl tabs = h.Get<TabControl>("TAB_Control");
                 TabPage first = tabs.SelectedTab;
                 tabs.SelectTab("PG_MARS");
@@ -112,7 +111,7 @@ namespace CalveTix.Tests
 
                 h = SaveAndReopen(h);
                 DataRow qso = Assert.Single(Qsos(h));
-                Assert.Equal(new object[] { "CC1CCC", "Carl", FormHarness.Callsign }, new[] { qso["COL_CALL"], qso["COL_NAME"], qso["COL_STATION_CALLSIGN"] });
+                Assert.Equal(new object[] { "CC1CCC", "Carl" }, new[] { qso["COL_CALL"], qso["COL_NAME"] });
             }
             finally { h.Dispose(); }
         }
