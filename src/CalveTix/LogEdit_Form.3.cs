@@ -644,9 +644,8 @@ namespace CalveTix {
 
 
       // Only two bands here: the left half resets the signal level and the right half, or any
-      // other value, grabs it from the radio. Mono's Button raises Click with EventArgs.Empty;
-      // the part then comes from where the pointer is on the button.
-      switch (GetButtonHorizontalPartition(sender, e as MouseEventArgs ?? new MouseEventArgs(MouseButtons.Left, 1, ((Button)sender).PointToClient(MousePosition).X, 0, 0), 2)) {
+      // other value, grabs it from the radio.
+      switch (GetButtonHorizontalPartition(sender, e, 2)) {
 
         case 0:
 
@@ -881,9 +880,8 @@ namespace CalveTix {
     private void B_UDP_Polling_Click(object sender, EventArgs e) {
 
       // The band index is passed straight through so the polling toggle decides what each part of
-      // the button means. As in Grab Signal Level, a Click without mouse data (Mono's Button) takes
-      // the part from where the pointer is on the button.
-      int myButtonType = GetButtonHorizontalPartition(sender, e as MouseEventArgs ?? new MouseEventArgs(MouseButtons.Left, 1, ((Button)sender).PointToClient(MousePosition).X, 0, 0), 3);
+      // the button means.
+      int myButtonType = GetButtonHorizontalPartition(sender, e, 3);
 
       Toggle_UDP_Polling(myButtonType);
       DisplayPollingButton();

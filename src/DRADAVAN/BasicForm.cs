@@ -361,11 +361,12 @@ public class BasicForm : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// Column index only, using the same integer cell width as GetButtonPartition.
+    /// Column index only, using the same integer cell width as GetButtonPartition. A Click without
+    /// mouse data (Mono's Button raises it with EventArgs.Empty) takes where the pointer is on the button.
     /// </summary>
     public int  GetButtonHorizontalPartition (
                                         object   theSender, 
-                                        MouseEventArgs theMouseEvent,
+                                        EventArgs theMouseEvent,
                                         int      thePartitions = 2
                                      )
     {
@@ -374,7 +375,8 @@ public class BasicForm : System.Windows.Forms.Form
     int      theHorizontalPartition;
 
         theButton = (Button) theSender;
-        theXpartition = theMouseEvent.X / (theButton.Width / thePartitions);
+        MouseEventArgs myMouseEvent = theMouseEvent as MouseEventArgs;
+        theXpartition = (myMouseEvent != null ? myMouseEvent.X : theButton.PointToClient(MousePosition).X) / (theButton.Width / thePartitions);
         theHorizontalPartition = (int) (theXpartition); 
         return theHorizontalPartition; 
     }
