@@ -336,10 +336,12 @@ namespace CalveTix
         {
             int previousRow, currentRow;
 
-            // Mono's DataGrid, told of the first row of an empty list before it has a line for it, throws
-            // in its CurrentCell setter and then ignores that setter for good; bound anew (again without
-            // a new-row line) it has the line from the start.
-            if (m_DataGrid.VisibleRowCount == 0 && theBindingSource.Count > 0)
+            // Read first: a grid bound anew below puts the navigator on its first row.
+            currentRow = theBindingSource.Position;
+            // Mono's DataGrid, told of the first row of an empty list before it has a line for it, or
+            // left on a line that a delete took away, throws in its CurrentCell setter and then ignores
+            // that setter for good; bound anew (again without a new-row line) it has its lines from the start.
+            if ((m_DataGrid.VisibleRowCount == 0 || m_DataGrid.CurrentCell.RowNumber >= theBindingSource.Count) && theBindingSource.Count > 0)
             {
                 m_DataGrid.BindingContext = new BindingContext();
                 ((DataView)((CurrencyManager)m_DataGrid.BindingContext[m_DataGrid.DataSource, m_DataGrid.DataMember]).List).AllowNew = false;
@@ -351,7 +353,6 @@ namespace CalveTix
             // A row just undone or deleted is gone, and with no row left there is nothing to select.
             if (previousRow < theBindingSource.Count) m_DataGrid.UnSelect(previousRow);
 
-            currentRow = theBindingSource.Position;
             if (currentRow < 0) return;
             // Column -1 sets the current row without choosing a column.
             m_DataGrid.CurrentCell = new DataGridCell(currentRow, -1);

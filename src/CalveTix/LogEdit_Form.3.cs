@@ -84,6 +84,8 @@ namespace CalveTix {
 
       string myStatus = "";
       Save_QSO(ref myStatus);
+      // Mono's BindingSource moves off a deleted last row without raising PositionChanged
+      BindingSource_PositionChanged_EventHandler(m_BindingSource, e);
 
       DisplayStatusError();
     }

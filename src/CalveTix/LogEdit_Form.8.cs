@@ -114,6 +114,9 @@ namespace CalveTix
 			m_PRIRENIA_UDP_XMTR.Stop();
 			m_PRIRENIA_UDP_RCVR.Stop();
 			
+			// The preset showing is kept, as closing the program keeps it, for LogEdit_Form_Load_Config below
+			SaveConfig_FormControlSettings();
+
 			// The whole designer layout is rebuilt from scratch, and the display flags are reset
 			// to their start values. The old controls, timers and tooltips are disposed here, on the
 			// thread that made them; left to the finalizer they would touch their handles from another.

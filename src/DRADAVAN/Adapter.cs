@@ -601,14 +601,15 @@ namespace DRADAVAN
             theResult = theResult + "}\r\n";
             theAutoKey = Adapter.CalculateAutoNumberPrimaryKey(ref theDataTable, thePrimaryKeyIndex);
 
-            // Saving never removes a row from Rows: updates and inserts are accepted and deletes
-            // stay Deleted. Walking the rows by index therefore stays valid while they are saved.
+            // Updates and inserts are accepted in place; a delete, once sent, takes its row out of
+            // Rows, so the same index is then walked again for the row that moved up.
             for (int TestRow = 0; TestRow < theDataTable.Rows.Count; TestRow++)
             {
                 theDataRow = theDataTable.Rows[TestRow];
                 theResult = theResult + string.Format("Row[{0}] Status={1}\r\n", TestRow, theDataRow.RowState.ToString());
 
                     Save_DataRow_to_Database(ref theResult, ref theConnection, ref theDataRow, thePrimaryKeyIndex);
+                if (theDataRow.RowState == DataRowState.Detached) TestRow--;
             }
 
             theResult = theResult + "Save table=" + theTableName + "\r\n";
@@ -705,8 +706,8 @@ namespace DRADAVAN
             string theKeyname = theDataRow.Table.Columns[thePrimaryKeyIndex].ColumnName;
 
             // The key of a Deleted row can only be read after restoring it. The row is deleted
-            // again straight after, and no AcceptChanges follows, so it stays in the table as
-            // Deleted after the DELETE is sent.
+            // again straight after, and accepted once the DELETE is sent, so it leaves the table
+            // and is not sent again on the next save.
             theDataRow.RejectChanges();
             theKeyData = Format_Key_Literal(theDataTable.Columns[thePrimaryKeyIndex], theDataRow[thePrimaryKeyIndex]);
             theDataRow.Delete();
@@ -714,6 +715,7 @@ namespace DRADAVAN
             string theCommand = string.Format("DELETE FROM {0} WHERE {1} = {2};", theTableName, theKeyname, theKeyData);
 
             eResult = Schema.SQL_Command(theConnection, theCommand);
+            theDataRow.AcceptChanges();
 
             return eResult;
         }
@@ -822,7 +824,7 @@ namespace DRADAVAN
         /// <summary>
         /// Returns the largest primary key value that parses as an Int32, or 0 for an empty table.
         /// Null, non-numeric, out-of-range and negative values count as 0 and never raise the
-        /// result. Reading a Deleted row throws and is caught, so Deleted rows also count as 0.
+        /// result. A Deleted row not yet saved counts with its original key.
         /// </summary>
         public static int CalculateAutoNumberPrimaryKey(ref DataTable theDataTable, int thePrimaryKeyColumnNumber)
         {
@@ -836,7 +838,7 @@ namespace DRADAVAN
 
                 try
                 {
-                    temp = (Convert.ToInt32(theDataRow[thePrimaryKeyColumnNumber].ToString()));
+                    temp = (Convert.ToInt32(theDataRow[thePrimaryKeyColumnNumber, theDataRow.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default].ToString()));
                 }
                 catch
                 {

@@ -235,6 +235,55 @@ namespace CalveTix.Tests
         }
 
         [Fact]
+        public void DeleteLastQso_GridFollowsTheNavigator_AndMovesOn()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                string log = h.NewLog();
+                foreach (string qso in new[] { "1, 'DL1ABC'", "2, 'JA1XYZ'", "3, 'VK2DEF'" })
+                    Schema.SQL_Command(log, "INSERT INTO TABLE_HRD_CONTACTS_V01 (COL_PRIMARY_KEY, COL_CALL) VALUES (" + qso + ")");
+                h.OpenLog();
+                BindingNavigator navigator = h.Get<BindingNavigator>("BN_QSO");
+                navigator.MoveLastItem.PerformClick();
+                h.Get<ToolStripButton>("BN_QSO_DeleteQSO").PerformClick();
+                h.Pump(50);
+                Assert.Equal(1, h.Get<DataGrid>("m_DataGrid").CurrentRowIndex);
+
+                navigator.MoveFirstItem.PerformClick();
+                Assert.Equal(0, h.Get<DataGrid>("m_DataGrid").CurrentRowIndex);
+                Assert.Equal("DL1ABC", Field(h, "COL_CALL").Text);
+            }
+        }
+
+        [Fact]
+        public void QsoAddedAfterDeletingTheHighestKey_IsSavedAndKept()
+        {
+            using (FormHarness h = OpenNewLog())
+            {
+                AddQso(h, "W1AW", "14074000");
+                AddQso(h, "K1XX", "7074000");
+                h.Click("B_SaveDB");
+                h.Get<ToolStripButton>("BN_QSO_DeleteQSO").PerformClick();
+                AddQso(h, "ZL3GHI", "14074000");
+                h.Click("B_SaveDB");
+                h.Click("B_Edit_QSO");
+                h.Type("COL_NAME", "Bob");
+                h.Click("B_Save_QSO");
+                h.Click("B_SaveDB");
+
+                // A saved delete is not among the changes Undo DB takes back
+                h.Click("B_Edit_QSO");
+                h.Type("COL_NAME", "Al");
+                h.Click("B_Save_QSO");
+                h.Click("B_UndoDB");
+                Assert.Equal(new[] { "W1AW", "ZL3GHI" }, Qsos(h).Select(r => r["COL_CALL"].ToString()).ToArray());
+
+                DataRow[] saved = FormHarness.SavedQsos(h.Get<string>("m_DatabaseFilename"));
+                Assert.Equal(new[] { "W1AW", "ZL3GHI Bob" }, saved.Select(r => (r["COL_CALL"] + " " + r["COL_NAME"]).Trim()).ToArray());
+            }
+        }
+
+        [Fact]
         public void TypedFrequencyOrBand_TheOtherFieldsFollow()
         {
             using (FormHarness h = OpenNewLog())

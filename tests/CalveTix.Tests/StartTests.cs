@@ -278,6 +278,26 @@ namespace CalveTix.Tests
         }
 
         [Fact]
+        public void CloseDbAfterTheNumberOfSizesWasSet_KeepsTheWheelOnItsPreset()
+        {
+            using (FormHarness h = FormHarness.Start())
+            {
+                h.NewLog();
+                h.OpenLog();
+                h.Get<NumericUpDown>("TW_SIZE").Value = 3;
+                MouseEventArgs rightClick = new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0);
+                h.Call("TW_SIZE_MouseUp", null, rightClick);
+                h.Call("TW_SIZE_MouseUp", null, rightClick);
+                h.Click("B_CloseDB");
+
+                NumericUpDown wheel = h.Get<NumericUpDown>("TW_SIZE");
+                Assert.Equal(new[] { 4m, 4m }, new[] { wheel.Value, wheel.Maximum });
+                h.OpenLog();
+                Assert.True(h.Get<bool>("m_OPEN_Mode"));
+            }
+        }
+
+        [Fact]
         public void QrzLoginDialogStoresTheCredentialsAndRefusesTheDefaults()
         {
             using (FormHarness h = FormHarness.Start())
