@@ -39,7 +39,7 @@ namespace CalveTix
             // Set The DataMember To The FIRST Table In The DataSet
             // This Causes The DataGrid To Display The First Table In The DataSet
             // DataMembers ARE Case Sensitive
-            if (theDataSet.Tables.Count < 2) m_DataGrid.DataMember = theDataSet.Tables[0].TableName;
+            if (theDataSet.Tables.Count > 0) m_DataGrid.DataMember = theDataSet.Tables[0].TableName;
             // QSOs are added by New QSO, which gives the key; the grid makes no keyless rows of its own.
             ((DataView)((CurrencyManager)m_DataGrid.BindingContext[m_DataGrid.DataSource, m_DataGrid.DataMember]).List).AllowNew = false;
 
@@ -268,7 +268,8 @@ namespace CalveTix
                 DataGrid_ShowPosition(ref result, ref aDataGrid);
                 // Moving the navigator raises PositionChanged, which moves the grid back to the
                 // same row; since the row matches, this does not keep cycling.
-                DataGrid_SetBindingNavigatorPosition(ref m_DataSet, ref BN_QSO, ref aDataGrid);
+                BindingNavigator aBindingNavigator = BN_QSO;
+                DataGrid_SetBindingNavigatorPosition(ref m_DataSet, ref aBindingNavigator, ref aDataGrid);
             }
 
             T_Display.Text = result;
