@@ -288,10 +288,9 @@ namespace CalveTix {
     private void B_Grid_or_Display_Click(object sender, EventArgs e) {
 
       // The button's width is split into three bands by click position: left band forces GRID,
-      // right band forces DISPLAY, and the middle band (or any other value returned) toggles. The
-      // cast assumes this handler is wired to a mouse click, so a keyboard-raised Click would
-      // throw here.
-      switch (GetButtonHorizontalPartition(sender, (MouseEventArgs)e, 3)) {
+      // right band forces DISPLAY, and the middle band (or any other value returned) toggles. A
+      // Click without mouse data takes the band from where the pointer is on the button.
+      switch (GetButtonHorizontalPartition(sender, e, 3)) {
 
         case 0:
 
@@ -336,7 +335,7 @@ namespace CalveTix {
 
       // Same three-band layout as the GRID/DISPLAY button: left sets QSO mode, right sets QSL
       // mode, middle or any unexpected band toggles between them.
-      switch (GetButtonHorizontalPartition(sender, (MouseEventArgs)e, 3)) {
+      switch (GetButtonHorizontalPartition(sender, e, 3)) {
 
         case 0:
 
@@ -368,9 +367,8 @@ namespace CalveTix {
     }
     private void B_Toggle_Edit_View_Mode_Click(object sender, EventArgs e) {
 
-      // Left band selects EDIT, right band selects VIEW, middle or any other band toggles; the
-      // cast requires a mouse-raised click.
-      switch (GetButtonHorizontalPartition(sender, (MouseEventArgs)e, 3)) {
+      // Left band selects EDIT, right band selects VIEW, middle or any other band toggles.
+      switch (GetButtonHorizontalPartition(sender, e, 3)) {
 
         case 0:
 
@@ -425,7 +423,7 @@ namespace CalveTix {
       // Left band selects MARS, right band selects HAM, middle toggles. Each branch refreshes the
       // shown database filename afterwards because the mode switch can change which file is
       // current.
-      switch (GetButtonHorizontalPartition(sender, (MouseEventArgs)e, 3)) {
+      switch (GetButtonHorizontalPartition(sender, e, 3)) {
 
         case 0:
 
@@ -768,7 +766,7 @@ namespace CalveTix {
       // lie inside that table's row range or the indexer throws.
       int myCurrentRow = BN_QSO.BindingSource.Position;
       DataTable dtable = m_DataSet.Tables[0];
-      DataRow drow = dtable.Rows[myCurrentRow];
+      DataRow drow = myCurrentRow >= 0 ? dtable.Rows[myCurrentRow] : null;
 
       // Setting the edit flag before PerformEditViewMode and EnableControls lets both see EDIT
       // mode when they update the form.
