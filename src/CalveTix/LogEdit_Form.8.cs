@@ -1082,14 +1082,17 @@ namespace CalveTix
 		
 		private DatabaseError SaveDB ( ref string theResultString, ref DataSet thedataSet, string theDatabaseFilename)
 		{
-			// The dirty and edit flags are cleared whatever error the save returns. The caller has
+			// The dirty and edit flags are cleared only when the save succeeds. The caller has
 			// to check the returned value to learn whether anything was written.
 			DatabaseError myDatabaseError = DRADAVAN.Adapter.Save_DataSet_to_Database ( ref theResultString, ref thedataSet, theDatabaseFilename);
-			m_DIRTY_Mode = false;
-			PerformDirtyCleanMode ();
+			if (myDatabaseError == DatabaseError.OK)
+			{
+				m_DIRTY_Mode = false;
+				PerformDirtyCleanMode ();
 
-			m_EDIT_Mode = false ;
-			PerformEditViewMode();
+				m_EDIT_Mode = false ;
+				PerformEditViewMode();
+			}
 
 			EnableControls () ;
 
@@ -1151,10 +1154,9 @@ namespace CalveTix
 			if (LogManager.Get_LogType(theDatabaseFilename) == LogType.HRD5)
 			{
 				int myLookbackDays ;
-				// An empty lookback box means 90 days. Any other text goes through
-				// Convert.ToInt32, which throws on text that is not a whole number.
+				// An empty lookback box, or text that is not a whole number, means 90 days.
 				if (T_Lookback.Text.Length <= 0) myLookbackDays = 90 ; 
-				else myLookbackDays = Convert.ToInt32(T_Lookback.Text);
+				else if (!Int32.TryParse(T_Lookback.Text, out myLookbackDays)) myLookbackDays = 90 ;
 				
 				ArrayList myItems ;
 

@@ -559,7 +559,9 @@ namespace DRADAVAN
             // One connection is opened for the whole save and shared by every table and row
             // command.
             OleDbConnection theConnection = new OleDbConnection();
-            Database.Open_Connection_OLEDB(theConnection, theDatabaseFilename);
+            DatabaseError theOpenError = Database.Open_Connection_OLEDB(theConnection, theDatabaseFilename);
+            // A file that can't be opened saves nothing, so the changes stay pending.
+            if (theOpenError != DatabaseError.OK) return theOpenError;
 
             theResult = theResult + string.Format("DataSet Name={0}\r\n", theDataSet.DataSetName);
             DataTable m_ActiveTable;
