@@ -264,7 +264,7 @@ namespace CalveTix {
             // COL_SENT_ECOM
             // 
             this.COL_SENT_ECOM.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.COL_SENT_ECOM.Location = new System.Drawing.Point(673, C_Default_FormHeight);
+            this.COL_SENT_ECOM.Location = new System.Drawing.Point(673, 200);
             this.COL_SENT_ECOM.Name = "COL_SENT_ECOM";
             this.COL_SENT_ECOM.Size = new System.Drawing.Size(48, 20);
             this.COL_SENT_ECOM.TabIndex = 33;
@@ -275,7 +275,7 @@ namespace CalveTix {
             // COL_RCVD_ECOM
             // 
             this.COL_RCVD_ECOM.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.COL_RCVD_ECOM.Location = new System.Drawing.Point(620, C_Default_FormHeight);
+            this.COL_RCVD_ECOM.Location = new System.Drawing.Point(620, 200);
             this.COL_RCVD_ECOM.Name = "COL_RCVD_ECOM";
             this.COL_RCVD_ECOM.Size = new System.Drawing.Size(48, 20);
             this.COL_RCVD_ECOM.TabIndex = 32;
