@@ -350,14 +350,14 @@ namespace DRADAVAN {
 
         public static string Convert_Frequency_KHz_to_Hz(string theFrequencyKHzString) {
             double tempFrequencyKHz;
-            int tempFrequencyHz;
+            long tempFrequencyHz;
             string tempFrequencyHzString;
             //=======================================================
             try {
                 tempFrequencyKHz = Convert.ToDouble(theFrequencyKHzString);
                 // The cast truncates toward zero: "14074.5" kHz gives 14074500 Hz. Any parse
                 // failure gives an empty string.
-                tempFrequencyHz = (int)(tempFrequencyKHz*1000.0);
+                tempFrequencyHz = (long)(tempFrequencyKHz*1000.0);
                 tempFrequencyHzString = Convert.ToString(tempFrequencyHz);
             }
             catch {
