@@ -413,8 +413,9 @@ namespace DRADAVAN {
             if (result == DialogResult.OK) {
                 // User selected a filename
                 filename = saveFileDialog.FileName;  // Includes selected extension, so don't add it again
-                // Unlike the default-name branch, SaveConfig_ALL is not called first, and the
-                // status line stays empty.
+                // As in the default-name branch, SaveConfig_ALL is called first. The status line
+                // stays empty.
+                SaveConfig_ALL();
                 Globals.ConfigFile.Backup(filename);
             } else {
                 // User cancelled, Use Default Name
