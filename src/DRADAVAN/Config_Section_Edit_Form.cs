@@ -80,6 +80,8 @@ public class Config_Section_Edit_Form : System.Windows.Forms.Form
         theTextSize.Height *= 7;
         theTextSize.Height /= 4;
         theTextSize += theMargin;
+        // Room for the button row above the text box.
+        theTextSize.Height += T_SectionContents.Top;
 
         // The virtual screen covers all monitors, so on several displays the quarter-width and
         // half-height caps apply to the combined area.
