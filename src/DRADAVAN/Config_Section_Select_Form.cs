@@ -130,8 +130,11 @@ public class Config_Section_Select_Form : System.Windows.Forms.Form
     {
         // Only a SAVE also closes this selector. CANCEL leaves it open so another section can be
         // chosen.
-        if (m_Config_Section_Edit_Form.m_SaveContents)
+        Config_Section_Edit_Form theEditForm = (Config_Section_Edit_Form) sender;
+        if (theEditForm.m_SaveContents)
         {
+            m_Config_Section_Edit_Form = theEditForm;
+            m_SectionName = theEditForm.m_SectionName;
             SaveContents ();
             Close ();
         }
