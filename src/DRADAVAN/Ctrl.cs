@@ -168,10 +168,10 @@ namespace DRADAVAN
             }
             else
             {
-                // Search only for the first process with the name
+                // Search for the process with the name at the requested index
                 Process[] theProcess = Process.GetProcessesByName(thePattern);
-                if (theProcess.GetUpperBound(0) >= 0)
-                    aProcess = theProcess[0];
+                if (theProcess.GetUpperBound(0) >= theMatchIndex)
+                    aProcess = theProcess[theMatchIndex];
                 else
                     aProcess = null;
                 return aProcess;
@@ -295,7 +295,14 @@ namespace DRADAVAN
             ProcessThreadCollection pt = theProcess.Threads;
             foreach (ProcessThread item in pt)
             {
-                text += string.Format("ThreadID:{0:X8}, Priority:{1}, Started:{2}, Components{3}\r\n", item.Id, item.PriorityLevel, item.StartTime, 0);
+                try
+                {
+                    text += string.Format("ThreadID:{0:X8}, Priority:{1}, Started:{2}, Components{3}\r\n", item.Id, item.PriorityLevel, item.StartTime, 0);
+                }
+                catch
+                {
+                    // thread details may be inaccessible; skip them
+                }
             }
 
             return pt;
@@ -305,6 +312,8 @@ namespace DRADAVAN
         {
             // For now, just do the first process bound to this title
             Process i = FindProcess(theProcessSearchKey, 0);
+            if (i == null)
+                return IntPtr.Zero;
 
             // This can find all window handles
             IntPtr iHandle = i.MainWindowHandle;
@@ -320,6 +329,8 @@ namespace DRADAVAN
         {
             // For now, just do the first process bound to this title
             Process i = FindProcess(theProcessSearchKey, 0);
+            if (i == null)
+                return IntPtr.Zero;
 
             // This can find all window handles
             IntPtr iHandle = i.MainWindowHandle;
