@@ -41,6 +41,8 @@ namespace System.Data.OleDb
 
         public override void Open() { m_Sqlite.Open(); }
         public override void Close() { m_Sqlite.Close(); }
+        // Disposing closes the file, as Access's provider does.
+        protected override void Dispose(bool disposing) { if (disposing) m_Sqlite.Dispose(); base.Dispose(disposing); }
         public override void ChangeDatabase(string databaseName) { m_Sqlite.ChangeDatabase(databaseName); }
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return m_Sqlite.BeginTransaction(isolationLevel); }
         protected override DbCommand CreateDbCommand() { return m_Sqlite.CreateCommand(); }

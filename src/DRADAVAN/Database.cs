@@ -458,7 +458,7 @@ namespace DRADAVAN
         public static string Create_Filename() {
             string theFilename;
             SaveFileDialog theSaveFileDialog = new SaveFileDialog();
-            theSaveFileDialog.CheckFileExists = true;
+            theSaveFileDialog.CheckFileExists = false;
             theSaveFileDialog.CheckPathExists = true;
             theSaveFileDialog.RestoreDirectory = true;
             theSaveFileDialog.Title = "Create File: Database File";
@@ -645,8 +645,12 @@ namespace DRADAVAN
             OleDbConnection theConnection = new OleDbConnection(theConnectionString);
             // When Open fails the connection stays closed, and the overload below returns an empty
             // list.
-            myDatabaseError = Open_Connection_OLEDB(theConnection, theDatabaseFilename);
-            theList = Get_TableNames(theConnection);
+            try {
+                myDatabaseError = Open_Connection_OLEDB(theConnection, theDatabaseFilename);
+                theList = Get_TableNames(theConnection);
+            } finally {
+                theConnection.Dispose();
+            }
 
             return (theList);
         }
