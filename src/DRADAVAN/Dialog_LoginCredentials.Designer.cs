@@ -66,6 +66,7 @@ namespace DRADAVAN
             this.T_Password.Location = new System.Drawing.Point(74, 36);
             this.T_Password.Name = "T_Password";
             this.T_Password.Size = new System.Drawing.Size(236, 20);
+            this.T_Password.UseSystemPasswordChar = true;
             this.T_Password.TabIndex = 3;
             // 
             // B_OK
