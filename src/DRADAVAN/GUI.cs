@@ -55,10 +55,7 @@ namespace DRADAVAN
                         }
                         break;
                     case "Panel":
-                        foreach (Control cc in c.Controls)
-                        {
-                            SetupShortCutKeys(cc);
-                        }
+                        SetupShortCutKeys(c);
                         break;
                 }
             }
@@ -92,12 +89,14 @@ namespace DRADAVAN
                     if (String.Empty != theText) Clipboard.SetText(theText);
                     break;
                 case 'V':
+                    if (theTextBox.ShortcutsEnabled) break;     // the native control already pasted
                     theText = Clipboard.GetText();
                     // Assigning SelectedText replaces the selection, or inserts at the caret when
                     // nothing is selected.
                     theTextBox.SelectedText = theText;
                     break;
                 case 'X':
+                    if (theTextBox.ShortcutsEnabled) break;     // the native control already cut
                     Clipboard.Clear();
                     theText = theTextBox.SelectedText;
                     if (String.Empty != theText) Clipboard.SetText(theText);
@@ -130,10 +129,12 @@ namespace DRADAVAN
                     if (String.Empty != theText) Clipboard.SetText(theComboBox.SelectedText);
                     break;
                 case 'V':
+                    if (theComboBox.DropDownStyle != ComboBoxStyle.DropDownList) break;     // the native edit part already pasted
                     theText = Clipboard.GetText();
                     theComboBox.SelectedText = theText;
                     break;
                 case 'X':
+                    if (theComboBox.DropDownStyle != ComboBoxStyle.DropDownList) break;     // the native edit part already cut
                     Clipboard.Clear();
                     theText = theComboBox.SelectedText;
                     if (String.Empty != theText) Clipboard.SetText(theText);
@@ -610,15 +611,14 @@ namespace DRADAVAN
             int theIndex = theRichTextBox.SelectionStart;
             int theLength = theRichTextBox.SelectionLength;
             lineIndex = theIndex;
-            // Scans back from the selection start to the preceding '\n'; the character at the
-            // start itself is checked too.
+            // Scans back from the selection start to the preceding '\n'; the character just
+            // before the start is checked first.
             while (lineIndex > 0)
             {
-                // Index 0 is never checked, so the scan stops there and the line starts at 0.
-                if (theRichTextBox.Text.Substring(lineIndex, 1) == "\n")
+                // With no '\n' before the start, the scan stops at 0 and the line starts at 0.
+                if (theRichTextBox.Text.Substring(lineIndex - 1, 1) == "\n")
                 {
-                    lineIndex += 1;        // not going to include the newline in the aseemply.
-                    break;
+                    break;                 // not going to include the newline in the aseemply.
                 }
                 lineIndex -= 1;
             }
