@@ -53,14 +53,14 @@ namespace DRADAVAN
             //
             try
             {
-                // A failed download leaves m_HtmlString with the previous page, which is still
-                // appended below.
+                // A failed download leaves m_HtmlString with the previous page.
                 m_HtmlString = m_WebClient.DownloadString(theActualURL);
             }
             catch (Exception e)
             {
-                // Errors are reported only in the text. The return value is APP_OK either way.
+                // Errors are reported in the text and by the return value.
                 theResultString = theResultString + e.Message + "\r\n";
+                return AppErrorCode.APP_Error_Exception;
             }
             //
             theResultString = theResultString + m_HtmlString;
@@ -107,13 +107,13 @@ namespace DRADAVAN
 
             //
             theResultString = theResultString + string.Format("URL={0}\r\n", theURL);
-            // The Uri constructor throws on a malformed URL, and this line sits outside the try.
-            Uri httpsSite = new Uri(theURL);
-            MyHWR = WebRequest.Create(httpsSite);
-            MyHWR.Credentials = CredentialCache.DefaultCredentials;
             //
             try
             {
+                // The Uri constructor throws on a malformed URL, which the catch below reports.
+                Uri httpsSite = new Uri(theURL);
+                MyHWR = WebRequest.Create(httpsSite);
+                MyHWR.Credentials = CredentialCache.DefaultCredentials;
                 // The timeout is in milliseconds and applies to GetResponse.
                 MyHWR.Timeout = 10000; // 10 Seconds
                 //
@@ -131,7 +131,7 @@ namespace DRADAVAN
                 //
                 StreamReader MyStreamReader = new StreamReader(remoteStream, Encoding.UTF8);
                 //
-                theResultString = theResultString + MyStreamReader.ReadToEnd();
+                m_HtmlString = MyStreamReader.ReadToEnd();
                 //
                 MyHWResponse.Close();
                 // An exception after GetResponse skips both Close calls.
@@ -159,12 +159,12 @@ namespace DRADAVAN
 
             //
             theResult = theResult + string.Format("URL={0}\r\n", m_URL);
-            Uri httpsSite = new Uri(m_URL);
-            MyHWR = WebRequest.Create(httpsSite);
-            MyHWR.Credentials = CredentialCache.DefaultCredentials;
             //
             try
             {
+                Uri httpsSite = new Uri(m_URL);
+                MyHWR = WebRequest.Create(httpsSite);
+                MyHWR.Credentials = CredentialCache.DefaultCredentials;
                 MyHWR.Timeout = 10000; // 10 Seconds
                 //
                 MyHWResponse = MyHWR.GetResponse();
@@ -180,7 +180,7 @@ namespace DRADAVAN
                 //
                 StreamReader MyStreamReader = new StreamReader(remoteStream, Encoding.UTF8);
                 //
-                theResult = theResult + MyStreamReader.ReadToEnd();
+                m_HtmlString = MyStreamReader.ReadToEnd();
                 //
                 MyHWResponse.Close();
                 MyStreamReader.Close();
