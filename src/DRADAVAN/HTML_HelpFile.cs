@@ -202,10 +202,10 @@ namespace DRADAVAN
             if (theTag.Length > 0) // Tag specified.
             {
                 //
-                theFilename = Path.GetDirectoryName(m_HelpFilename) + "\\" + // Directory
+                theFilename = Path.Combine(Path.GetDirectoryName(m_HelpFilename), // Directory
                                     Path.GetFileNameWithoutExtension(m_HelpFilename) +
                                     "_" + theTag + // Main + suffix.
-                                    Path.GetExtension(m_HelpFilename); // ".htm" or ".mht".
+                                    Path.GetExtension(m_HelpFilename)); // ".htm" or ".mht".
                 //
                 // Fallback to master help file.
                 //
@@ -215,10 +215,10 @@ namespace DRADAVAN
                     // The fallback swaps the main file name for the MasterHelpRoot setting, e.g.
                     // root "Main", tag "Log" and "Help.htm" give "Main_Log.htm".
                     theRoot = Globals.ConfigFile.GetParameter("Options", "MasterHelpRoot");
-                    theFilename = Path.GetDirectoryName(m_HelpFilename) + "\\" + // Directory
+                    theFilename = Path.Combine(Path.GetDirectoryName(m_HelpFilename), // Directory
                                         theRoot + // Other root.
                                         "_" + theTag + // Main + suffix.
-                                        Path.GetExtension(m_HelpFilename); // ".htm" or ".mht".
+                                        Path.GetExtension(m_HelpFilename)); // ".htm" or ".mht".
                 }
                 //
             }
@@ -306,7 +306,7 @@ namespace DRADAVAN
             string theTabTypeName = ""; // Type of tab.
 
             // Short type names come from cutting this prefix. A control whose type lies outside
-            // System.Windows.Forms with a shorter full name makes Substring throw.
+            // System.Windows.Forms keeps its full type name.
             int SWFlen = "System.Windows.Forms.".Length;
 
             // Only direct children of the form and controls on TabControl pages are visited.
@@ -319,7 +319,7 @@ namespace DRADAVAN
                 theControlTypeName = theControlType.ToString(); // Long name (begins with "System.Windows.Forms.").
                 // The TabControl itself is never matched against the lists; only its pages'
                 // children are.
-                theControlTypeSubName = theControlTypeName.Substring(SWFlen);   // Short name.
+                theControlTypeSubName = theControlTypeName.StartsWith("System.Windows.Forms.") ? theControlTypeName.Substring(SWFlen) : theControlTypeName;   // Short name.
                 //
                 if (theControlTypeSubName == "TabControl")
                 {
@@ -331,15 +331,14 @@ namespace DRADAVAN
                     //
                     foreach (Control ctl in theControl.Controls) // Children of TabControl are TabPages
                     {
-                        // This line needs the System.Windows.Forms prefix on page types too, e.g.
-                        // a page derived from TabPage in another namespace breaks Substring or is
+                        // A page type outside System.Windows.Forms keeps its full name and is
                         // skipped.
                         theTagTabName = ctl.Name;
                         theTabType = ctl.GetType();
                         theTabTypeName = theTabType.ToString();
                         //
                         // TabPage type contains subname!
-                        string mySubName = theTabTypeName.Substring(SWFlen);
+                        string mySubName = theTabTypeName.StartsWith("System.Windows.Forms.") ? theTabTypeName.Substring(SWFlen) : theTabTypeName;
                         //
                         if (mySubName == "TabPage")
                         {
@@ -360,7 +359,7 @@ namespace DRADAVAN
                                 theTagName = theTabControl.Name;
                                 theControlType = theTabControl.GetType();
                                 theControlTypeName = theControlType.ToString(); // Long name (begins with "System.Windows.Forms.").
-                                theControlTypeSubName = theControlTypeName.Substring(SWFlen); // Short name.
+                                theControlTypeSubName = theControlTypeName.StartsWith("System.Windows.Forms.") ? theControlTypeName.Substring(SWFlen) : theControlTypeName; // Short name.
                                 // Exclusion by name wins over inclusion by both type and name.
                                 if (
                                    (searchControlTypes.Contains(theControlTypeSubName) || includedNames.Contains(theTagName))
