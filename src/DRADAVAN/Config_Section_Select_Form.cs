@@ -81,7 +81,8 @@ public class Config_Section_Select_Form : System.Windows.Forms.Form
 
         theIniFile = m_Globals.ConfigFileObject;
         theIniFile.RefreshBuffer ();
-        m_ConfigSectionNames = theIniFile.GetSectionNames ("^.+$", "");
+        // A leading CRLF lets a header on the first line be listed, so SaveContents keeps it.
+        m_ConfigSectionNames = theIniFile.GetSectionNames ("^.+$", "\r\n" + theIniFile.Buffer);
         // SaveContents finds a section by its position in m_ConfigSectionNames and writes that
         // same position in m_ConfigSections, so the two lists must stay in step. The names list is
         // passed by ref and may be replaced here.

@@ -156,9 +156,9 @@ namespace DRADAVAN
             m_ConfigFilename = Path.GetFileName(theFullpath);
             m_ConfigDirectory = Path.GetDirectoryName(theFullpath);
 
-            // A bare filename is placed in the directory part of Globals.ConfigFileDirectory.
+            // A bare filename is placed in Globals.ConfigFileDirectory.
             if (String.Empty == m_ConfigDirectory)
-                m_ConfigDirectory = Path.GetDirectoryName(Globals.ConfigFileDirectory);
+                m_ConfigDirectory = Globals.ConfigFileDirectory.TrimEnd('\\');
 
             Create();
         }
@@ -729,7 +729,8 @@ namespace DRADAVAN
                 }
                 else    // INSERT AFTER KEY
                 {
-                    insert_index = insert_index;
+                    int[] nextSection = FindNextSection(section_index + section_len);
+                    insert_index = (nextSection[0] < 0 ? m_ConfigFileBuffer.Length : nextSection[0]);
                     confirmSpot 
                         = (m_ConfigFileBuffer.Length >= (insert_index+70)
                            ? m_ConfigFileBuffer.Substring(insert_index, 70)
@@ -901,6 +902,11 @@ namespace DRADAVAN
                     // INSERT AT END OF SECTION
                     // FIND END OF SECTION BOTTOM
                         int insert_index = this.FindNextLine(nextSectionIndex0);
+                        if (insert_index < 0)
+                        {
+                            m_ConfigFileBuffer += "\r\n";
+                            insert_index = m_ConfigFileBuffer.Length;
+                        }
                         // FindNextLine walks back over CR/LF before the next header and returns
                         // the start of the line after the last non-blank text. Example:
                         // "A=1\r\n\r\n[Next]" inserts right after "A=1\r\n", so the blank line
@@ -1226,8 +1232,10 @@ namespace DRADAVAN
                                       ref theImportSectionNameList);
 
             // Create Storage for Local Config Sections
+            // A leading CRLF lets a header on the first line match C_Pattern_Section.
+            Globals.ConfigFile.RefreshBuffer();
             ArrayList myExistingSectionNameList 
-                = Globals.ConfigFile.GetSectionNames();
+                = Globals.ConfigFile.GetSectionNames("^.+$", "\r\n" + Globals.ConfigFile.Buffer);
 
             ArrayList myExistingSectionSuspenseList 
                 = Get_Config_Sections(Globals.ConfigFile, 
@@ -1479,8 +1487,8 @@ namespace DRADAVAN
         }
 
         /// <summary>
-        /// Starts the section/key walk used by GetNextParameter. The indexes are not reset here,
-        /// and indexing [0] of an empty list throws rather than returning null.
+        /// Starts the section/key walk used by GetNextParameter from the first section. When the
+        /// first section has no keys, the walk moves on to the next key found.
         /// </summary>
         public bool GetFirstParameter()
         {
@@ -1489,13 +1497,18 @@ namespace DRADAVAN
             string mySection = "";
 
             m_SectionList = GetSectionNames();
-            if (m_SectionList[0] == null)
+            m_SectionIndex = 0;
+            m_KeyIndex = 0;
+            m_KeyList = null;
+            if (m_SectionList.Count == 0 || m_SectionList[0] == null)
                 results = false;
             else
             {
                 mySection = m_SectionList[0].ToString();
                 m_KeyList = GetKeys(mySection);
-                if (m_KeyList[0] == null)
+                if (m_KeyList.Count == 0)
+                    results = GetNextParameter();
+                else if (m_KeyList[0] == null)
                     results = false;
                 else
                     results = true;
@@ -1506,8 +1519,8 @@ namespace DRADAVAN
 
         /// <summary>
         /// Moves to the next key, or to the first key of the next section, and reloads that
-        /// section's keys. It returns false at the end of all sections, or when the next section
-        /// has no keys, and then stops at that section.
+        /// section's keys. It returns false at the end of all sections; sections without keys are
+        /// skipped.
         /// </summary>
         public bool GetNextParameter()
         {
@@ -1542,7 +1555,7 @@ namespace DRADAVAN
                         if (m_KeyIndex >= m_KeyList.Count)
                         {
                             results = false;
-                            exit_flag = true;
+                            exit_flag = false;
                         }
                         else
                         {
@@ -2063,9 +2076,9 @@ namespace DRADAVAN
             //         - NOTE: "[" IS THE FIRST CHARACTER OF SECTION HEADER
             //         - INDEX & LEN DOES NOT INCLUDE "\r\n" PRIOR TO [SECTION]
             int[] myArray = { -1, -1 };
-            // \S+ accepts any name without whitespace; names with spaces are not seen as
-            // boundaries, so the section before them would seem to run past them.
-            string theSectionPattern = @"(^|\r\n)(\[\S+\])";
+            // Any name without ']' or a line break is accepted, so names with spaces are
+            // boundaries too.
+            string theSectionPattern = @"(^|\r\n)(\[[^\]\r\n]+\])";
             Regex R  = new Regex(theSectionPattern, 
                                  RegexOptions.Singleline | RegexOptions.IgnoreCase);
             Match M = R.Match(this.m_ConfigFileBuffer, theIndex);
