@@ -38,9 +38,12 @@ namespace DRADAVAN
 			}
 			myFullpath = Globals.ConfigFileDirectory + myFilename;
 
-			// The returned code is not checked. The file is overwritten with whatever text comes
-			// back, even empty text.
+			// The file is overwritten only when the download reports success.
 			appErrorCode = HTML.HTML_GetHttps (ref theHtml, myURL);
+			if (appErrorCode != AppErrorCode.APP_OK) {
+				theError = "ARRL DXCC Country List Download Failed";
+				return theHtml;
+			}
 			
 			// Globals.ConfigFileDirectory is joined with the file name by plain concatenation, so
 			// it must end in a path separator.
@@ -72,9 +75,13 @@ namespace DRADAVAN
 			}
 			myFullpath = Globals.ConfigFileDirectory + myFilename;
 			
-			// The returned code is not checked here either, so the saved file holds whatever
-			// HTML_GetHttps returned.
+			// The returned code is checked here too, so the saved file is written only when
+			// HTML_GetHttps succeeds.
 			appErrorCode = HTML.HTML_GetHttps (ref theHtml, myURL);
+			if (appErrorCode != AppErrorCode.APP_OK) {
+				theError = "ARRL Outgoing QSL Bureau Download Failed";
+				return theHtml;
+			}
 			
 			File.WriteAllText (myFullpath, theHtml);
 			return theHtml;
@@ -93,7 +100,7 @@ namespace DRADAVAN
 			const string section_only_to_members = "only to members";
 			const string section_table_begins = "<table>";
 			const string section_table_ends = "</table>";
-			const string parse_data = "<td>(.+)</td>";
+			const string parse_data = "<td>(.+?)</td>";
 			int beginIndex = 0;
 			int endIndex = 0;
 			ArrayList membersOnlyList = new ArrayList ();
