@@ -204,10 +204,13 @@ namespace DRADAVAN
             theFields = "COL_TIME_ON, COL_CALL, COL_MODE, COL_BAND, COL_FREQ";
 
             // Construct the FILTERED LOG QUERY
-            theQuery = string.Format("Select {0} From {1} Where {2}", theFields, theDatabaseTableName, theWhere);
+            if (theWhere.Length > 0)
+                theQuery = string.Format("Select {0} From {1} Where {2}", theFields, theDatabaseTableName, theWhere);
+            else
+                theQuery = string.Format("Select {0} From {1}", theFields, theDatabaseTableName);
 
             retStr = "***** Display HRD5 Log\r\n";
-            tmpStr = Display_AllFields_Connection(theConnection, theDatabaseTableName);
+            tmpStr = Database.Display_Data_UsingQuery(theConnection, theQuery);
             retStr += tmpStr;
 
 
