@@ -113,13 +113,13 @@ namespace DRADAVAN
             // example, O'Neil.mdb becomes 'O''Neil.mdb'.
             theCommand = string.Format("CREATE DATABASE '{0}'", theDatabaseFilename.Replace("'", "''"));
 
-            SQL_Command(m_Conn_OLEDB, theCommand);
+            if (e == DatabaseError.OK)
+                e = SQL_Command(m_Conn_OLEDB, theCommand);
 
             Database.Close_Connection_OLEDB(m_Conn_OLEDB);
 
-            // OK is returned whatever the open or the CREATE command produced, because both of
-            // their results are discarded.
-            e = DatabaseError.OK;
+            // The result of the open is returned, or of the CREATE command when the open
+            // succeeded.
 
             return e;
         }
@@ -248,7 +248,12 @@ namespace DRADAVAN
             string m_wsError = "";
 
             DataTable theConfigData = new DataTable();
-            Adapter.Load_DataTable(ref m_wsError, ref theConfigData, theConfigFilename, theConfigTableName, "");
+            e = Adapter.Load_DataTable(ref m_wsError, ref theConfigData, theConfigFilename, theConfigTableName, "");
+            if (e != DatabaseError.OK)
+            {
+                theResult = theResult + m_wsError;
+                return e;
+            }
 
             DataRow theConfigLine;
             DataColumn theColumn;
@@ -367,8 +372,9 @@ namespace DRADAVAN
 
             // The target file is deleted and recreated empty before any table is built, so an
             // existing database at this path is lost.
-            Create_EmptyDatabase(ref theLine, theDatabaseFilename);
+            e = Create_EmptyDatabase(ref theLine, theDatabaseFilename);
             theResult = theResult + theLine;
+            if (e != DatabaseError.OK) return e;
 
             ArrayList aTableNames = Database.Get_TableNames(theConfigFilename);
             DataTable theDataTable;
@@ -397,7 +403,7 @@ namespace DRADAVAN
                 }
 
                 // Create Empty Table
-                theCommand = string.Format("CREATE TABLE {0}", theConfigTableName);
+                theCommand = string.Format("CREATE TABLE {0}", Quote_Identifier(theConfigTableName));
                 SQL_Command(Conn_OLEDB, theCommand);
 
                 // Create Fields
@@ -424,10 +430,10 @@ namespace DRADAVAN
                         if (theFieldLength.Length > 0)
                             theCommand = string.Format(
                                 "ALTER TABLE {0} ADD {1} {2}({3})",
-                                theConfigTableName, theFieldName, theDataType, theFieldLength);
+                                Quote_Identifier(theConfigTableName), Quote_Identifier(theFieldName), theDataType, theFieldLength);
                         else
                             theCommand = string.Format("ALTER TABLE {0} ADD {1} {2}",
-                                theConfigTableName, theFieldName, theDataType);
+                                Quote_Identifier(theConfigTableName), Quote_Identifier(theFieldName), theDataType);
 
                         // A failed ALTER does not stop the loop. Each failure adds one line to
                         // theResult, and the next field is still added.
@@ -577,6 +583,7 @@ namespace DRADAVAN
                 theCatalog.Create(theConnectionString);
 
                 ((dynamic)theCatalog.ActiveConnection).close();
+                e = DatabaseError.OK;
             }
             catch (Exception eError)
             {
@@ -585,10 +592,8 @@ namespace DRADAVAN
                 theResult = theResult + theLine;
             }
 
-            // This overwrites the ExceptionOccurred set in the catch, so callers always get OK and
-            // must inspect theResult for an "Error:" line.
-            e = DatabaseError.OK;
-
+            // When the catalog create throws, callers get ExceptionOccurred and theResult holds
+            // an "Error:" line.
             return e;
         }
         public static DatabaseError Create_DatabaseSchema_ADOX_from_ConfigFile(
@@ -599,8 +604,9 @@ namespace DRADAVAN
             DatabaseError e;
 
             string theLine = "";
-            Create_EmptyDatabase(ref theLine, theDatabaseFilename);
+            e = Create_EmptyDatabase(ref theLine, theDatabaseFilename);
             theResult = theResult + theLine;
+            if (e != DatabaseError.OK) return e;
 
 	        ArrayList aTableNames = Database.Get_TableNames(theConfigFilename);
             DataTable theDataTable;
@@ -652,6 +658,7 @@ namespace DRADAVAN
 
                     IDColumn = new ADOX.Column();
                     theFieldName = theConfigLine["FieldName"].ToString();
+                    if (theFieldName.Length <= 0) continue;
                     IDColumn.Name = theFieldName;
 
                     theDataType = theConfigLine["DataTypeDB"].ToString();
@@ -685,10 +692,11 @@ namespace DRADAVAN
                     theConfigLine = theDataTable.Rows[iLine];
                     theFieldName = theConfigLine["FieldName"].ToString();
                     theFieldDescription = theConfigLine["Description"].ToString();
+                    if (theFieldName.Length <= 0) continue;
 
                     // Descriptions are set after the table has been appended to the catalog,
                     // because the Description property belongs to the stored column. Here a
-                    // FieldName missing from the table or an empty FieldName throws, which ends
+                    // FieldName missing from the table throws, which ends
                     // the whole method with no catch.
                     newtable.Columns[theFieldName].Properties["Description"].Value = theFieldDescription;
                 }
