@@ -70,9 +70,10 @@ namespace DRADAVAN
         /// <param name="theKeyFieldName">Identifies the column index used as a key</param>
         public SymbolTable(ref DataTable theDataTable, string theKeyFieldName = "")
         {
-            // The rows are indexed but m_Symbols is not set to theDataTable here, so Symbols,
-            // Remove, AddRow(string, string[]) and ToString work on a different table unless
-            // Symbols is assigned as well.
+            // The rows are indexed and m_Symbols is set to theDataTable here, so Symbols,
+            // Remove, AddRow(string, string[]) and ToString work on the same table unless
+            // Symbols is assigned to another one.
+            m_Symbols = theDataTable;
             CreateSymbolTable(ref theDataTable, theKeyFieldName);
         }
 
@@ -83,6 +84,7 @@ namespace DRADAVAN
         /// <param name="theKeyFieldIndex">Identifies the column index used as a key</param>
         public SymbolTable(ref DataTable theDataTable, int theKeyFieldIndex)
         {
+            m_Symbols = theDataTable;
             CreateSymbolTable(ref theDataTable, theKeyFieldIndex);
         }
 
