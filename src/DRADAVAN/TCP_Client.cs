@@ -232,8 +232,7 @@ namespace DRADAVAN
         {
             m_ReceiveBuffer = new byte[c_ReceiveBufferSize];
 
-            // Never ends by itself: after the peer closes or Read fails, the loop keeps calling
-            // the routine with "" until the thread is aborted.
+            // Ends after the peer closes or Read fails, once the routine has been called with "".
             while (true)
             {
                 int receiveLength;
@@ -258,6 +257,9 @@ namespace DRADAVAN
                 // callback runs on the receive thread.
                 if (m_ReceiveRoutine != null)
                     m_ReceiveRoutine(incomingMessage);
+
+                if (receiveLength == 0)
+                    break;
             }
         }   // Receive()
 
