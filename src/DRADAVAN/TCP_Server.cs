@@ -237,12 +237,19 @@ namespace DRADAVAN
                 m_TCP_ServerReceiveStream   = m_TCP_ServerClient.GetStream();
                 // Each Read returns whatever bytes have arrived, up to 4096, so one message can be
                 // split or merged across callbacks; 0 means the peer closed.
+                try
+                {
                 while ((bytesReceived       = m_TCP_ServerReceiveStream.Read(m_ReceiveBuffer, 0, m_ReceiveBuffer.Length)) != 0)
                 {
                     // ASCII decoding turns bytes above 127 into '?'.
                     incomingMessage = System.Text.Encoding.ASCII.GetString(m_ReceiveBuffer, 0, bytesReceived);
                     if (m_ReceiveRoutine != null)
                         m_ReceiveRoutine(incomingMessage);
+                }
+                }
+                catch (System.IO.IOException)
+                {
+                    // A reset or network error ends the connection like a normal close.
                 }
 
                 m_IP_Status = IP_Status.IP_TCP_Active;
