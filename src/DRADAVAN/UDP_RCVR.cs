@@ -156,12 +156,13 @@ namespace DRADAVAN
             {
                 m_ReceiverIPEndPoint = new IPEndPoint(IPAddress.Parse(m_IP_Address), m_Port);
 
-                // The UdpClient binds here, so ReuseAddress is set after the bind and has no
-                // effect on this socket's own binding.
-                m_UDP_Receiver = new UdpClient(m_ReceiverIPEndPoint);
+                // ReuseAddress is set before the bind so that it applies to this socket's own
+                // binding.
+                m_UDP_Receiver = new UdpClient(m_ReceiverIPEndPoint.AddressFamily);
                 bool useExclusiveAddress = m_UDP_Receiver.Client.ExclusiveAddressUse;
                 m_UDP_Receiver.Client.SetSocketOption(SocketOptionLevel.Socket,
                                                       SocketOptionName.ReuseAddress, true);
+                m_UDP_Receiver.Client.Bind(m_ReceiverIPEndPoint);
 
                 m_ListenerThread = new Thread(UDP_ServerReceive);
                 m_ListenerThread.Name = string.Format("UDP Listen Port {0}", m_Port);
@@ -245,7 +246,8 @@ namespace DRADAVAN
             catch (Exception e)
             {
                 // Any exception, including one thrown by the receive routine, ends the loop, and
-                // the socket is not closed on this path.
+                // the socket is closed on this path.
+                m_UDP_Receiver.Close();
                 m_IP_Status = IP_Status.IP_Inactive;
                 string exceptionMessage = e.Message;
                 string stackTrace = e.StackTrace;
