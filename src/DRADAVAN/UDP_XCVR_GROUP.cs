@@ -154,7 +154,7 @@ namespace DRADAVAN
             char[] delimiter2 = { ':' };
 
 
-            string[] all_address_string = theXMTR_AddressList.Split(delimiter1);
+            string[] all_address_string = theXMTR_AddressList.Split(delimiter1, StringSplitOptions.RemoveEmptyEntries);
             string[] address_port_string;
 
             string xmtr_address;
