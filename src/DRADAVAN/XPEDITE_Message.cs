@@ -119,6 +119,11 @@ namespace DRADAVAN
         /// </summary>
         public void GetCallsignInfo( XmlDocument theXmlDocument )
         {
+			// Country fields belong to the previous station; clear them so Get_DXCC_Info refills them.
+			m_CC = "";
+			m_CCC = "";
+			m_CName = "";
+			m_Continent = "";
 			m_Call		= XML.NullToEmpty( XML.XML_GetDescendantValue( ref theXmlDocument, "call", true ) );
             m_Xref      = XML.NullToEmpty( XML.XML_GetDescendantValue( ref theXmlDocument, "xref", true ) );
             m_Aliases   = XML.NullToEmpty( XML.XML_GetDescendantValue( ref theXmlDocument, "aliases", true ) );
