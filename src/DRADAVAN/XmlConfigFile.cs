@@ -247,6 +247,7 @@ namespace DRADAVAN
                     {
                         // add a new section and subsection
                         documentNode = m_XmlDocument.DocumentElement;
+                        if (documentNode == null) documentNode = m_XmlDocument.AppendChild(m_XmlDocument.CreateElement(c_DocumentElement));
                         // A new section is appended under the root element, after the existing
                         // sections.
                         sectionElement = m_XmlDocument.CreateElement(c_SectionElement);
