@@ -60,6 +60,11 @@ namespace CalveTix.Tests
             Assert.Equal("wordpad.exe", Globals.ConfigFile.GetParameter("Options", "Editor"));
             Assert.Equal("Home", Globals.ConfigFile.GetParameter("Stations", "ALL"));
             Assert.Equal("OFF", Globals.ConfigFile.GetParameter("BehaviorModes", "Polling"));
+
+            // A config written by Create starts with its header on the first line; it is kept
+            Globals.ConfigFile = new IniConfigFile(Path.Combine(dir, "new.ini"));
+            IniConfigFile.Import_Sections(export, ref sections);
+            Assert.Contains("[ConfigControl]", File.ReadAllText(Path.Combine(dir, "new.ini")));
         }
     }
 }

@@ -81,6 +81,13 @@ namespace CalveTix.Tests
                 Assert.Equal("CHANGED", Mode(h, "L_DirtyCleanMode"));
                 Assert.Equal("VIEW MODE", Mode(h, "L_EditViewMode"));
 
+                // While the log file can't be opened, Save DB keeps the QSO pending
+                string log = h.Get<string>("m_DatabaseFilename");
+                File.Move(log, log + ".away");
+                h.Click("B_SaveDB");
+                Assert.Equal("CHANGED", Mode(h, "L_DirtyCleanMode"));
+                File.Move(log + ".away", log);
+
                 h = SaveAndReopen(h);
                 DataRow qso = Assert.Single(Qsos(h));
                 Assert.Equal("W1AW", qso["COL_CALL"]);
@@ -181,6 +188,11 @@ namespace CalveTix.Tests
         {
             using (FormHarness h = OpenNewLog())
             {
+                // Edit QSO before the first QSO has no row to edit, and goes on
+                h.Click("B_Edit_QSO");
+                Assert.Equal("EDIT MODE", Mode(h, "L_EditViewMode"));
+                h.Click("B_Save_QSO");
+
                 AddQso(h, "W1AW", "14074000");
                 AddQso(h, "K1XX", "7074000");
                 DataGrid grid = h.Get<DataGrid>("m_DataGrid");

@@ -23,9 +23,10 @@ namespace CalveTix.Tests
             }
         }
 
-        static FormHarness OpenLogWithTwoQsos()
+        static FormHarness OpenLogWithTwoQsos(string lookback = "")
         {
             FormHarness h = FormHarness.Start();
+            h.Get<TextBox>("T_Lookback").Text = lookback;
             Sql(h.NewLog(), "INSERT INTO TABLE_HRD_CONTACTS_V01 (COL_PRIMARY_KEY, COL_CALL, COL_TIME_ON) VALUES "
                 + "(1, 'W1AW', '2024-01-02 03:04:05'), (2, 'K1JT', '2024-01-03 04:05:06')");
             h.OpenLog();
@@ -71,7 +72,8 @@ namespace CalveTix.Tests
         [Fact]
         public void Log_OpensBrowsesSwitchesGridAndDisplayUndoesAndCloses()
         {
-            using (FormHarness h = OpenLogWithTwoQsos())
+            // A lookback that is not a number of days takes the default
+            using (FormHarness h = OpenLogWithTwoQsos("ninety"))
             {
                 Assert.True(h.Get<bool>("m_OPEN_Mode"));
                 Assert.Equal("K1JT", h.Get<TextBox>("COL_CALL").Text);
@@ -366,6 +368,9 @@ namespace CalveTix.Tests
                 sections.SelectedIndex = sections.Items.IndexOf("Options");
                 h.Pump(100);
                 Config_Section_Edit_Form edit = Application.OpenForms.OfType<Config_Section_Edit_Form>().Single();
+                // A second editor opened meanwhile leaves the first one saving its own section
+                sections.SelectedIndex = sections.Items.IndexOf("URL");
+                h.Pump(100);
                 TextBox contents = Field<TextBox>(edit, "T_SectionContents");
                 contents.Text = contents.Text.Replace("Editor=notepad.exe", "Editor=wordpad.exe");
                 Field<Button>(edit, "B_SAVE").PerformClick();

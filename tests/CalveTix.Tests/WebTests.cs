@@ -143,6 +143,13 @@ namespace CalveTix.Tests
                 h.Call("MI_MainMenu_Tools_Download_ARRL_DXCC_CountryList_Click", null, EventArgs.Empty);
                 Assert.Contains(DXCC_List, File.ReadAllText(DataFile(h, "ARRL.DXCC_CountryList.File")));
                 Assert.Contains(Bureau_Page, File.ReadAllText(DataFile(h, "ARRL.QSL_Bureau.Outgoing.File")));
+
+                // A download that fails leaves the saved pages as they were
+                File.Delete(Path.Combine(m_Pages, "dxcc.txt"));
+                File.Delete(Path.Combine(m_Pages, "outgoing-qsl-service"));
+                h.Call("MI_MainMenu_Tools_Download_ARRL_DXCC_CountryList_Click", null, EventArgs.Empty);
+                Assert.Contains(DXCC_List, File.ReadAllText(DataFile(h, "ARRL.DXCC_CountryList.File")));
+                Assert.Contains(Bureau_Page, File.ReadAllText(DataFile(h, "ARRL.QSL_Bureau.Outgoing.File")));
             }
         }
 
