@@ -27,7 +27,7 @@ namespace CalveTix
       this.B_DataGridPosition.Size = new System.Drawing.Size(39, 23);
       this.B_DataGridPosition.TabIndex = 21;
       this.B_DataGridPosition.Text = "G#";
-      this.toolTip1.SetToolTip((Control) this.B_DataGridPosition, "Display Current Grid Cell Info (Debugging)");
+      this.toolTip1.SetToolTip(this.B_DataGridPosition, "Display Current Grid Cell Info (Debugging)");
       this.B_DataGridPosition.UseVisualStyleBackColor = true;
       this.B_DataGridPosition.Click += new EventHandler(this.B_DataGridPosition_Click);
       this.B_BindingNavigatorPosition.Font = new System.Drawing.Font("Microsoft Sans Serif", 7f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -36,7 +36,7 @@ namespace CalveTix
       this.B_BindingNavigatorPosition.Size = new System.Drawing.Size(39, 23);
       this.B_BindingNavigatorPosition.TabIndex = 22;
       this.B_BindingNavigatorPosition.Text = "N#";
-      this.toolTip1.SetToolTip((Control) this.B_BindingNavigatorPosition, "Display Current Navigation Bar Cell (Debugging)");
+      this.toolTip1.SetToolTip(this.B_BindingNavigatorPosition, "Display Current Navigation Bar Cell (Debugging)");
       this.B_BindingNavigatorPosition.UseVisualStyleBackColor = true;
       this.B_BindingNavigatorPosition.Click += new EventHandler(this.B_BindingNavigatorPosition_Click);
       this.B_RowProperties.Font = new System.Drawing.Font("Microsoft Sans Serif", 7f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -45,7 +45,7 @@ namespace CalveTix
       this.B_RowProperties.Size = new System.Drawing.Size(39, 23);
       this.B_RowProperties.TabIndex = 20;
       this.B_RowProperties.Text = "Row";
-      this.toolTip1.SetToolTip((Control) this.B_RowProperties, "Display Current Row Information (Debugging)");
+      this.toolTip1.SetToolTip(this.B_RowProperties, "Display Current Row Information (Debugging)");
       this.B_RowProperties.UseVisualStyleBackColor = true;
       this.B_RowProperties.Click += new EventHandler(this.B_RowProperties_Click);
       this.L_MARS_HAM_Mode.AutoSize = true;
@@ -54,37 +54,37 @@ namespace CalveTix
       this.L_MARS_HAM_Mode.Name = "L_MARS_HAM_Mode";
       this.L_MARS_HAM_Mode.Size = new System.Drawing.Size(80, 17);
       this.L_MARS_HAM_Mode.TabIndex = 999;
-      this.L_MARS_HAM_Mode.Tag = (object) "";
+      this.L_MARS_HAM_Mode.Tag = "";
       this.L_MARS_HAM_Mode.Text = "MARS MODE";
       this.L_MARS_HAM_Mode.TextAlign = ContentAlignment.MiddleLeft;
-      this.toolTip1.SetToolTip((Control) this.L_MARS_HAM_Mode, "Shows Status of MARS / HAM Mode");
+      this.toolTip1.SetToolTip(this.L_MARS_HAM_Mode, "Shows Status of MARS / HAM Mode");
       this.L_DirtyCleanMode.AutoSize = true;
       this.L_DirtyCleanMode.Font = new System.Drawing.Font("Arial Narrow", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
       this.L_DirtyCleanMode.Location = new System.Drawing.Point(83, 21);
       this.L_DirtyCleanMode.Name = "L_DirtyCleanMode";
       this.L_DirtyCleanMode.Size = new System.Drawing.Size(78, 17);
       this.L_DirtyCleanMode.TabIndex = 999;
-      this.L_DirtyCleanMode.Tag = (object) "";
+      this.L_DirtyCleanMode.Tag = "";
       this.L_DirtyCleanMode.Text = "LOG Change";
       this.L_DirtyCleanMode.TextAlign = ContentAlignment.MiddleCenter;
-      this.toolTip1.SetToolTip((Control) this.L_DirtyCleanMode, "Indicates Whether Log is CHANGED or UNCHANGED");
+      this.toolTip1.SetToolTip(this.L_DirtyCleanMode, "Indicates Whether Log is CHANGED or UNCHANGED");
       this.L_OpenClosedMode.AutoSize = true;
       this.L_OpenClosedMode.Font = new System.Drawing.Font("Arial Narrow", 10f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
       this.L_OpenClosedMode.Location = new System.Drawing.Point(10, 21);
       this.L_OpenClosedMode.Name = "L_OpenClosedMode";
       this.L_OpenClosedMode.Size = new System.Drawing.Size(71, 17);
       this.L_OpenClosedMode.TabIndex = 999;
-      this.L_OpenClosedMode.Tag = (object) "";
+      this.L_OpenClosedMode.Tag = "";
       this.L_OpenClosedMode.Text = "LOG Status";
       this.L_OpenClosedMode.TextAlign = ContentAlignment.MiddleCenter;
-      this.toolTip1.SetToolTip((Control) this.L_OpenClosedMode, "Indicates if Log is OPEN or CLOSED");
+      this.toolTip1.SetToolTip(this.L_OpenClosedMode, "Indicates if Log is OPEN or CLOSED");
       this.B_PrintQSL.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
       this.B_PrintQSL.Location = new System.Drawing.Point(164, 137);
       this.B_PrintQSL.Name = "B_PrintQSL";
       this.B_PrintQSL.Size = new System.Drawing.Size(75, 23);
       this.B_PrintQSL.TabIndex = 23;
       this.B_PrintQSL.Text = "Print QSL";
-      this.toolTip1.SetToolTip((Control) this.B_PrintQSL, "Begin Edit (Debugging)");
+      this.toolTip1.SetToolTip(this.B_PrintQSL, "Begin Edit (Debugging)");
       this.B_PrintQSL.UseVisualStyleBackColor = true;
       this.B_PrintQSL.Click += new EventHandler(this.B_PrintQSL_Click);
       this.B_QRZ_1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -92,10 +92,10 @@ namespace CalveTix
       this.B_QRZ_1.Name = "B_QRZ_1";
       this.B_QRZ_1.Size = new System.Drawing.Size(80, 23);
       this.B_QRZ_1.TabIndex = 27;
-      this.B_QRZ_1.Tag = (object) "";
+      this.B_QRZ_1.Tag = "";
       this.B_QRZ_1.Text = "QRZ.com";
-      this.toolTip1.SetToolTip((Control) this.B_QRZ_1, "Get His Station QTH Information From QRZ.com XML WEB");
-      this.toolTip2.SetToolTip((Control) this.B_QRZ_1, "Only Active when New QSO or QSO Being Editied");
+      this.toolTip1.SetToolTip(this.B_QRZ_1, "Get His Station QTH Information From QRZ.com XML WEB");
+      this.toolTip2.SetToolTip(this.B_QRZ_1, "Only Active when New QSO or QSO Being Editied");
       this.B_QRZ_1.UseVisualStyleBackColor = true;
       this.B_QRZ_1.Click += new EventHandler(this.B_QRZ_1_Click);
       this.B_NOAA_Propagation_1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -103,9 +103,9 @@ namespace CalveTix
       this.B_NOAA_Propagation_1.Name = "B_NOAA_Propagation_1";
       this.B_NOAA_Propagation_1.Size = new System.Drawing.Size(80, 23);
       this.B_NOAA_Propagation_1.TabIndex = 26;
-      this.B_NOAA_Propagation_1.Tag = (object) "";
+      this.B_NOAA_Propagation_1.Tag = "";
       this.B_NOAA_Propagation_1.Text = "NOAA";
-      this.toolTip1.SetToolTip((Control) this.B_NOAA_Propagation_1, "Get SFI, A, K Indices from NOAA Web");
+      this.toolTip1.SetToolTip(this.B_NOAA_Propagation_1, "Get SFI, A, K Indices from NOAA Web");
       this.B_NOAA_Propagation_1.UseVisualStyleBackColor = true;
       this.B_NOAA_Propagation_1.Click += new EventHandler(this.B_NOAA_Propagation_1_Click);
       this.TMR_DisplayPolling.Tick += new EventHandler(this.TMR_DisplayPolling_Tick);
@@ -134,8 +134,8 @@ namespace CalveTix
       this.TW_PollingRate.Name = "TW_PollingRate";
       this.TW_PollingRate.Size = new System.Drawing.Size(58, 20);
       this.TW_PollingRate.TabIndex = 25;
-      this.TW_PollingRate.Tag = (object) "";
-      this.toolTip1.SetToolTip((Control) this.TW_PollingRate, "Set UDP / XMLRPC Polling Rate (ms)");
+      this.TW_PollingRate.Tag = "";
+      this.toolTip1.SetToolTip(this.TW_PollingRate, "Set UDP / XMLRPC Polling Rate (ms)");
       this.TW_PollingRate.Value = new Decimal(new int[4]
       {
         100,
@@ -159,9 +159,9 @@ namespace CalveTix
       this.T_XCVR_CAT_Source.Size = new System.Drawing.Size(67, 26);
       this.T_XCVR_CAT_Source.TabIndex = 999;
       this.T_XCVR_CAT_Source.TabStop = false;
-      this.T_XCVR_CAT_Source.Tag = (object) "";
-      this.toolTip2.SetToolTip((Control) this.T_XCVR_CAT_Source, "{NONE, PRIRENIA, N1MM, FLDIGI}");
-      this.toolTip1.SetToolTip((Control) this.T_XCVR_CAT_Source, "CAT Source");
+      this.T_XCVR_CAT_Source.Tag = "";
+      this.toolTip2.SetToolTip(this.T_XCVR_CAT_Source, "{NONE, PRIRENIA, N1MM, FLDIGI}");
+      this.toolTip1.SetToolTip(this.T_XCVR_CAT_Source, "CAT Source");
       // T_XCVR_FLDIGI_Modem
       this.T_XCVR_FLDIGI_Modem.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.T_XCVR_FLDIGI_Modem.Location = new System.Drawing.Point(813, 65);
@@ -170,17 +170,17 @@ namespace CalveTix
       this.T_XCVR_FLDIGI_Modem.Size = new System.Drawing.Size(169, 26);
       this.T_XCVR_FLDIGI_Modem.TabIndex = 999;
       this.T_XCVR_FLDIGI_Modem.TabStop = false;
-      this.T_XCVR_FLDIGI_Modem.Tag = (object) "";
-      this.toolTip1.SetToolTip((Control) this.T_XCVR_FLDIGI_Modem, "FLDIGI Modem (Digital Mode)");
+      this.T_XCVR_FLDIGI_Modem.Tag = "";
+      this.toolTip1.SetToolTip(this.T_XCVR_FLDIGI_Modem, "FLDIGI Modem (Digital Mode)");
       this.B_GrabDigitalMode.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
       this.B_GrabDigitalMode.Location = new System.Drawing.Point(217, 444);
       this.B_GrabDigitalMode.Name = "B_GrabDigitalMode";
       this.B_GrabDigitalMode.Size = new System.Drawing.Size(51, 55);
       this.B_GrabDigitalMode.TabIndex = 56;
-      this.B_GrabDigitalMode.Tag = (object) "";
+      this.B_GrabDigitalMode.Tag = "";
       this.B_GrabDigitalMode.Text = "Grab Digital Mode";
-      this.toolTip1.SetToolTip((Control) this.B_GrabDigitalMode, "Grab Digital Mode from FLDIGI Modem");
-      this.toolTip2.SetToolTip((Control) this.B_GrabDigitalMode, "Translate FLDIGI Modem \r\nto Digital Mode, Submode, ModeGroup\r\n");
+      this.toolTip1.SetToolTip(this.B_GrabDigitalMode, "Grab Digital Mode from FLDIGI Modem");
+      this.toolTip2.SetToolTip(this.B_GrabDigitalMode, "Translate FLDIGI Modem \r\nto Digital Mode, Submode, ModeGroup\r\n");
       this.B_GrabDigitalMode.UseVisualStyleBackColor = true;
       this.B_GrabDigitalMode.Click += new EventHandler(this.B_GrabDigitalMode_Click);
       this.B_UDP_Polling.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -188,10 +188,10 @@ namespace CalveTix
       this.B_UDP_Polling.Name = "B_UDP_Polling";
       this.B_UDP_Polling.Size = new System.Drawing.Size(75, 27);
       this.B_UDP_Polling.TabIndex = 62;
-      this.B_UDP_Polling.Tag = (object) "";
+      this.B_UDP_Polling.Tag = "";
       this.B_UDP_Polling.Text = "UDP Poll";
-      this.toolTip1.SetToolTip((Control) this.B_UDP_Polling, "Set UDP Polling\r\n");
-      this.toolTip2.SetToolTip((Control) this.B_UDP_Polling, "LEFT = OFF\r\nRIGHT = ON\r\nMIDDLE = TOGGLE");
+      this.toolTip1.SetToolTip(this.B_UDP_Polling, "Set UDP Polling\r\n");
+      this.toolTip2.SetToolTip(this.B_UDP_Polling, "LEFT = OFF\r\nRIGHT = ON\r\nMIDDLE = TOGGLE");
       this.B_UDP_Polling.UseVisualStyleBackColor = true;
       this.B_UDP_Polling.Click += new EventHandler(this.B_UDP_Polling_Click);
       this.B_NewDB.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -199,10 +199,10 @@ namespace CalveTix
       this.B_NewDB.Name = "B_NewDB";
       this.B_NewDB.Size = new System.Drawing.Size(75, 23);
       this.B_NewDB.TabIndex = 9;
-      this.B_NewDB.Tag = (object) "MAIN";
+      this.B_NewDB.Tag = "MAIN";
       this.B_NewDB.Text = "New DB";
-      this.toolTip1.SetToolTip((Control) this.B_NewDB, "Undo Database Changes");
-      this.toolTip2.SetToolTip((Control) this.B_NewDB, "Only Active when Database is Open with Pending Changes");
+      this.toolTip1.SetToolTip(this.B_NewDB, "Undo Database Changes");
+      this.toolTip2.SetToolTip(this.B_NewDB, "Only Active when Database is Open with Pending Changes");
       this.B_NewDB.UseVisualStyleBackColor = true;
       this.B_NewDB.Click += new EventHandler(this.B_NewDB_Click);
       this.B_GrabFLDIGI.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -210,10 +210,10 @@ namespace CalveTix
       this.B_GrabFLDIGI.Name = "B_GrabFLDIGI";
       this.B_GrabFLDIGI.Size = new System.Drawing.Size(56, 55);
       this.B_GrabFLDIGI.TabIndex = 57;
-      this.B_GrabFLDIGI.Tag = (object) "";
+      this.B_GrabFLDIGI.Tag = "";
       this.B_GrabFLDIGI.Text = "Grab FLDIGI";
-      this.toolTip1.SetToolTip((Control) this.B_GrabFLDIGI, "Grab Digital Mode");
-      this.toolTip2.SetToolTip((Control) this.B_GrabFLDIGI, "Translate FLDIGI Modem \r\nto Digital Mode, Submode, ModeGroup\r\n");
+      this.toolTip1.SetToolTip(this.B_GrabFLDIGI, "Grab Digital Mode");
+      this.toolTip2.SetToolTip(this.B_GrabFLDIGI, "Translate FLDIGI Modem \r\nto Digital Mode, Submode, ModeGroup\r\n");
       this.B_GrabFLDIGI.UseVisualStyleBackColor = true;
       this.B_GrabFLDIGI.Click += new EventHandler(this.B_GrabFLDIGI_Click);
       this.B_QSL_Mode.Font = new System.Drawing.Font("Microsoft Sans Serif", 7f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -221,10 +221,10 @@ namespace CalveTix
       this.B_QSL_Mode.Name = "B_QSL_Mode";
       this.B_QSL_Mode.Size = new System.Drawing.Size(41, 23);
       this.B_QSL_Mode.TabIndex = 29;
-      this.B_QSL_Mode.Tag = (object) "";
+      this.B_QSL_Mode.Tag = "";
       this.B_QSL_Mode.Text = "QSL";
-      this.toolTip1.SetToolTip((Control) this.B_QSL_Mode, "Set QSL Mode");
-      this.toolTip2.SetToolTip((Control) this.B_QSL_Mode, "Implies NON Real-Time Logging");
+      this.toolTip1.SetToolTip(this.B_QSL_Mode, "Set QSL Mode");
+      this.toolTip2.SetToolTip(this.B_QSL_Mode, "Implies NON Real-Time Logging");
       this.B_QSL_Mode.UseVisualStyleBackColor = true;
       this.B_QSL_Mode.Click += new EventHandler(this.B_QSL_Mode_Click);
       this.B_QSO_Mode.Font = new System.Drawing.Font("Microsoft Sans Serif", 7f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -232,10 +232,10 @@ namespace CalveTix
       this.B_QSO_Mode.Name = "B_QSO_Mode";
       this.B_QSO_Mode.Size = new System.Drawing.Size(41, 23);
       this.B_QSO_Mode.TabIndex = 30;
-      this.B_QSO_Mode.Tag = (object) "";
+      this.B_QSO_Mode.Tag = "";
       this.B_QSO_Mode.Text = "QSO";
-      this.toolTip1.SetToolTip((Control) this.B_QSO_Mode, "Set QSO Mode");
-      this.toolTip2.SetToolTip((Control) this.B_QSO_Mode, "Implies Real-Time Logging");
+      this.toolTip1.SetToolTip(this.B_QSO_Mode, "Set QSO Mode");
+      this.toolTip2.SetToolTip(this.B_QSO_Mode, "Implies Real-Time Logging");
       this.B_QSO_Mode.UseVisualStyleBackColor = true;
       this.B_QSO_Mode.Click += new EventHandler(this.B_QSO_Mode_Click);
       this.B_HAM_Mode.Font = new System.Drawing.Font("Microsoft Sans Serif", 7f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -243,10 +243,10 @@ namespace CalveTix
       this.B_HAM_Mode.Name = "B_HAM_Mode";
       this.B_HAM_Mode.Size = new System.Drawing.Size(49, 20);
       this.B_HAM_Mode.TabIndex = 32;
-      this.B_HAM_Mode.Tag = (object) "";
+      this.B_HAM_Mode.Tag = "";
       this.B_HAM_Mode.Text = "HAM";
-      this.toolTip1.SetToolTip((Control) this.B_HAM_Mode, "Set HAM Mode");
-      this.toolTip2.SetToolTip((Control) this.B_HAM_Mode, "Enables HAM Logging Capabilities");
+      this.toolTip1.SetToolTip(this.B_HAM_Mode, "Set HAM Mode");
+      this.toolTip2.SetToolTip(this.B_HAM_Mode, "Enables HAM Logging Capabilities");
       this.B_HAM_Mode.UseVisualStyleBackColor = true;
       this.B_HAM_Mode.Click += new EventHandler(this.B_HAM_Mode_Click);
       this.B_MARS_Mode.Font = new System.Drawing.Font("Microsoft Sans Serif", 7f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -254,10 +254,10 @@ namespace CalveTix
       this.B_MARS_Mode.Name = "B_MARS_Mode";
       this.B_MARS_Mode.Size = new System.Drawing.Size(49, 20);
       this.B_MARS_Mode.TabIndex = 31;
-      this.B_MARS_Mode.Tag = (object) "";
+      this.B_MARS_Mode.Tag = "";
       this.B_MARS_Mode.Text = "MARS";
-      this.toolTip1.SetToolTip((Control) this.B_MARS_Mode, "Set MARS Mode");
-      this.toolTip2.SetToolTip((Control) this.B_MARS_Mode, "Enables MARS Logging Capabilities");
+      this.toolTip1.SetToolTip(this.B_MARS_Mode, "Set MARS Mode");
+      this.toolTip2.SetToolTip(this.B_MARS_Mode, "Enables MARS Logging Capabilities");
       this.B_MARS_Mode.UseVisualStyleBackColor = true;
       this.B_MARS_Mode.Click += new EventHandler(this.B_MARS_Mode_Click);
       this.B_AutoFill.Font = new System.Drawing.Font("Microsoft Sans Serif", 8f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -265,10 +265,10 @@ namespace CalveTix
       this.B_AutoFill.Name = "B_AutoFill";
       this.B_AutoFill.Size = new System.Drawing.Size(97, 20);
       this.B_AutoFill.TabIndex = 33;
-      this.B_AutoFill.Tag = (object) "";
+      this.B_AutoFill.Tag = "";
       this.B_AutoFill.Text = "AUTO FILL";
-      this.toolTip1.SetToolTip((Control) this.B_AutoFill, "Auto Fill QSO Information");
-      this.toolTip2.SetToolTip((Control) this.B_AutoFill, resources.GetString("B_AutoFill.ToolTip"));
+      this.toolTip1.SetToolTip(this.B_AutoFill, "Auto Fill QSO Information");
+      this.toolTip2.SetToolTip(this.B_AutoFill, resources.GetString("B_AutoFill.ToolTip"));
       this.B_AutoFill.UseVisualStyleBackColor = true;
       this.B_AutoFill.Click += new EventHandler(this.B_AutoFill_Click);
       this.B_Search.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -276,10 +276,10 @@ namespace CalveTix
       this.B_Search.Name = "B_Search";
       this.B_Search.Size = new System.Drawing.Size(75, 23);
       this.B_Search.TabIndex = 15;
-      this.B_Search.Tag = (object) "";
+      this.B_Search.Tag = "";
       this.B_Search.Text = "Search";
-      this.toolTip1.SetToolTip((Control) this.B_Search, "Undo QSO");
-      this.toolTip2.SetToolTip((Control) this.B_Search, "Only Active when QSO has been Saved");
+      this.toolTip1.SetToolTip(this.B_Search, "Undo QSO");
+      this.toolTip2.SetToolTip(this.B_Search, "Only Active when QSO has been Saved");
       this.B_Search.UseVisualStyleBackColor = true;
       this.B_Search.Click += new EventHandler(this.B_Search_Click);
       this.B_Grid.Font = new System.Drawing.Font("Microsoft Sans Serif", 7f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -288,7 +288,7 @@ namespace CalveTix
       this.B_Grid.Size = new System.Drawing.Size(39, 23);
       this.B_Grid.TabIndex = 17;
       this.B_Grid.Text = "Grd";
-      this.toolTip1.SetToolTip((Control) this.B_Grid, "Show the Grid");
+      this.toolTip1.SetToolTip(this.B_Grid, "Show the Grid");
       this.B_Grid.UseVisualStyleBackColor = true;
       this.B_Grid.Click += new EventHandler(this.B_Grid_Click);
       this.B_Display.Font = new System.Drawing.Font("Microsoft Sans Serif", 7f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -297,24 +297,24 @@ namespace CalveTix
       this.B_Display.Size = new System.Drawing.Size(39, 23);
       this.B_Display.TabIndex = 18;
       this.B_Display.Text = "Dsp";
-      this.toolTip1.SetToolTip((Control) this.B_Display, "Show the Display");
+      this.toolTip1.SetToolTip(this.B_Display, "Show the Display");
       this.B_Display.UseVisualStyleBackColor = true;
       this.B_Display.Click += new EventHandler(this.B_Display_Click);
       this.SS_IP.Items.AddRange(new ToolStripItem[5]
       {
-        (ToolStripItem) this.L_PollStatus,
-        (ToolStripItem) this.L_PRIRENIA_UDP_RX_Status,
-        (ToolStripItem) this.L_PRIRENIA_UDP_TX_Status,
-        (ToolStripItem) this.L_N1MM_UDP_RX_Status,
-        (ToolStripItem) this.L_N1MM_UDP_TX_Status
+        this.L_PollStatus,
+        this.L_PRIRENIA_UDP_RX_Status,
+        this.L_PRIRENIA_UDP_TX_Status,
+        this.L_N1MM_UDP_RX_Status,
+        this.L_N1MM_UDP_TX_Status
       });
       this.SS_IP.Location = new System.Drawing.Point(0, 694);
       this.SS_IP.Name = "SS_IP";
       this.SS_IP.Size = new System.Drawing.Size(1089, 22);
       this.SS_IP.TabIndex = 99;
-      this.SS_IP.Tag = (object) "";
+      this.SS_IP.Tag = "";
       this.SS_IP.Text = "TCP/P Status";
-      this.toolTip1.SetToolTip((Control) this.SS_IP, "Network Status Display");
+      this.toolTip1.SetToolTip(this.SS_IP, "Network Status Display");
       // L_PollStatus
       this.L_PollStatus.Name = "L_PollStatus";
       this.L_PollStatus.Size = new System.Drawing.Size(35, 17);
@@ -322,19 +322,19 @@ namespace CalveTix
       // L_PRIRENIA_UDP_RX_Status
       this.L_PRIRENIA_UDP_RX_Status.Name = "L_PRIRENIA_UDP_RX_Status";
       this.L_PRIRENIA_UDP_RX_Status.Size = new System.Drawing.Size(124, 17);
-      this.L_PRIRENIA_UDP_RX_Status.Tag = (object) "MAIN";
+      this.L_PRIRENIA_UDP_RX_Status.Tag = "MAIN";
       this.L_PRIRENIA_UDP_RX_Status.Text = "PRIRENIA UDP RX Status=";
       this.L_PRIRENIA_UDP_RX_Status.ToolTipText = "PRIRENIA UDP RX Status";
       // L_PRIRENIA_UDP_TX_Status
       this.L_PRIRENIA_UDP_TX_Status.Name = "L_PRIRENIA_UDP_TX_Status";
       this.L_PRIRENIA_UDP_TX_Status.Size = new System.Drawing.Size(124, 17);
-      this.L_PRIRENIA_UDP_TX_Status.Tag = (object) "MAIN";
+      this.L_PRIRENIA_UDP_TX_Status.Tag = "MAIN";
       this.L_PRIRENIA_UDP_TX_Status.Text = "PRIRENIA UDP TX Status=";
       this.L_PRIRENIA_UDP_TX_Status.ToolTipText = "UDP TX Status";
       // L_N1MM_UDP_RX_Status
       this.L_N1MM_UDP_RX_Status.Name = "L_N1MM_UDP_RX_Status";
       this.L_N1MM_UDP_RX_Status.Size = new System.Drawing.Size(130, 17);
-      this.L_N1MM_UDP_RX_Status.Tag = (object) "MAIN";
+      this.L_N1MM_UDP_RX_Status.Tag = "MAIN";
       this.L_N1MM_UDP_RX_Status.Text = "N1MM UDP RX Status=";
       this.L_N1MM_UDP_RX_Status.ToolTipText = "N1MM UDP RX Status";
       // L_N1MM_UDP_TX_Status
@@ -348,8 +348,8 @@ namespace CalveTix
       this.T_QSY.Name = "T_QSY";
       this.T_QSY.Size = new System.Drawing.Size(120, 26);
       this.T_QSY.TabIndex = 60;
-      this.toolTip2.SetToolTip((Control) this.T_QSY, "Modes: AM, FM, USB, LSB, CW, CWR, RTTY, RTTYR\r\nFrequency Designators are in Frequency Designator Database");
-      this.toolTip1.SetToolTip((Control) this.T_QSY, "Enter Freq MHz, Mode, or Frequency Designator");
+      this.toolTip2.SetToolTip(this.T_QSY, "Modes: AM, FM, USB, LSB, CW, CWR, RTTY, RTTYR\r\nFrequency Designators are in Frequency Designator Database");
+      this.toolTip1.SetToolTip(this.T_QSY, "Enter Freq MHz, Mode, or Frequency Designator");
       this.T_QSY.KeyUp += new KeyEventHandler(this.T_XCVR_Setting_KeyUp);
       this.T_QSY.Leave += new EventHandler(this.T_XCVR_Setting_Leave);
       this.B_QueueQSL.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -358,7 +358,7 @@ namespace CalveTix
       this.B_QueueQSL.Size = new System.Drawing.Size(76, 23);
       this.B_QueueQSL.TabIndex = 24;
       this.B_QueueQSL.Text = "Queue QSL";
-      this.toolTip1.SetToolTip((Control) this.B_QueueQSL, "Begin Edit (Debugging)");
+      this.toolTip1.SetToolTip(this.B_QueueQSL, "Begin Edit (Debugging)");
       this.B_QueueQSL.UseVisualStyleBackColor = true;
       this.B_QueueQSL.Click += new EventHandler(this.B_QueueQSL_Click);
       this.B_MasterPrefix_1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -366,10 +366,10 @@ namespace CalveTix
       this.B_MasterPrefix_1.Name = "B_MasterPrefix_1";
       this.B_MasterPrefix_1.Size = new System.Drawing.Size(80, 23);
       this.B_MasterPrefix_1.TabIndex = 28;
-      this.B_MasterPrefix_1.Tag = (object) "";
+      this.B_MasterPrefix_1.Tag = "";
       this.B_MasterPrefix_1.Text = "Master PFX";
-      this.toolTip1.SetToolTip((Control) this.B_MasterPrefix_1, "Get His Station QTH Information From QRZ.com XML WEB");
-      this.toolTip2.SetToolTip((Control) this.B_MasterPrefix_1, "Only Active when New QSO or QSO Being Editied");
+      this.toolTip1.SetToolTip(this.B_MasterPrefix_1, "Get His Station QTH Information From QRZ.com XML WEB");
+      this.toolTip2.SetToolTip(this.B_MasterPrefix_1, "Only Active when New QSO or QSO Being Editied");
       this.B_MasterPrefix_1.UseVisualStyleBackColor = true;
       this.B_MasterPrefix_1.Click += new EventHandler(this.B_MasterPrefix_1_Click);
       this.B_Options_CAT.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -377,10 +377,10 @@ namespace CalveTix
       this.B_Options_CAT.Name = "B_Options_CAT";
       this.B_Options_CAT.Size = new System.Drawing.Size(47, 24);
       this.B_Options_CAT.TabIndex = 72;
-      this.B_Options_CAT.Tag = (object) "";
+      this.B_Options_CAT.Tag = "";
       this.B_Options_CAT.Text = "CAT";
-      this.toolTip1.SetToolTip((Control) this.B_Options_CAT, "Enable Options for ALL CAT");
-      this.toolTip2.SetToolTip((Control) this.B_Options_CAT, "FLDIGI + PRIRENIA + N1MM");
+      this.toolTip1.SetToolTip(this.B_Options_CAT, "Enable Options for ALL CAT");
+      this.toolTip2.SetToolTip(this.B_Options_CAT, "FLDIGI + PRIRENIA + N1MM");
       this.B_Options_CAT.UseVisualStyleBackColor = true;
       this.B_Options_CAT.Click += new EventHandler(this.B_Options_CAT_Click);
       this.B_Options_OFF.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -388,9 +388,9 @@ namespace CalveTix
       this.B_Options_OFF.Name = "B_Options_OFF";
       this.B_Options_OFF.Size = new System.Drawing.Size(47, 24);
       this.B_Options_OFF.TabIndex = 71;
-      this.B_Options_OFF.Tag = (object) "";
+      this.B_Options_OFF.Tag = "";
       this.B_Options_OFF.Text = "OFF";
-      this.toolTip1.SetToolTip((Control) this.B_Options_OFF, "Disable ALL CAT Options");
+      this.toolTip1.SetToolTip(this.B_Options_OFF, "Disable ALL CAT Options");
       this.B_Options_OFF.UseVisualStyleBackColor = true;
       this.B_Options_OFF.Click += new EventHandler(this.B_Options_OFF_Click);
       this.B_Options_SIM.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -398,9 +398,9 @@ namespace CalveTix
       this.B_Options_SIM.Name = "B_Options_SIM";
       this.B_Options_SIM.Size = new System.Drawing.Size(47, 24);
       this.B_Options_SIM.TabIndex = 73;
-      this.B_Options_SIM.Tag = (object) "";
+      this.B_Options_SIM.Tag = "";
       this.B_Options_SIM.Text = "SIM";
-      this.toolTip1.SetToolTip((Control) this.B_Options_SIM, "Set Options for N1MM QSO Simulator");
+      this.toolTip1.SetToolTip(this.B_Options_SIM, "Set Options for N1MM QSO Simulator");
       this.B_Options_SIM.UseVisualStyleBackColor = true;
       this.B_Options_SIM.Click += new EventHandler(this.B_Options_SIM_Click);
       this.B_Options_LOG.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -408,9 +408,9 @@ namespace CalveTix
       this.B_Options_LOG.Name = "B_Options_LOG";
       this.B_Options_LOG.Size = new System.Drawing.Size(47, 24);
       this.B_Options_LOG.TabIndex = 74;
-      this.B_Options_LOG.Tag = (object) "";
+      this.B_Options_LOG.Tag = "";
       this.B_Options_LOG.Text = "LOG";
-      this.toolTip1.SetToolTip((Control) this.B_Options_LOG, "Setup N1MM QSO Simulator");
+      this.toolTip1.SetToolTip(this.B_Options_LOG, "Setup N1MM QSO Simulator");
       this.B_Options_LOG.UseVisualStyleBackColor = true;
       this.B_Options_LOG.Click += new EventHandler(this.B_Options_LOG_Click);
       this.TW_SIZE.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -418,8 +418,8 @@ namespace CalveTix
       this.TW_SIZE.Name = "TW_SIZE";
       this.TW_SIZE.Size = new System.Drawing.Size(35, 20);
       this.TW_SIZE.TabIndex = 1003;
-      this.toolTip1.SetToolTip((Control) this.TW_SIZE, "Normal Mode (BLACK): Select Size of Form\r\nConfigure Mode (RED): Select Maximum Number of Sizes");
-      this.toolTip2.SetToolTip((Control) this.TW_SIZE, "Right Click: Toggle between Normal / Configure Mode\r\nNormal Mode: Font is BLACK\r\nConfigure Mode: Font is RED");
+      this.toolTip1.SetToolTip(this.TW_SIZE, "Normal Mode (BLACK): Select Size of Form\r\nConfigure Mode (RED): Select Maximum Number of Sizes");
+      this.toolTip2.SetToolTip(this.TW_SIZE, "Right Click: Toggle between Normal / Configure Mode\r\nNormal Mode: Font is BLACK\r\nConfigure Mode: Font is RED");
       this.TW_SIZE.ValueChanged += new EventHandler(this.TW_SIZE_ValueChanged);
       this.TW_SIZE.MouseUp += new MouseEventHandler(this.TW_SIZE_MouseUp);
       this.B_SIZE.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -428,8 +428,8 @@ namespace CalveTix
       this.B_SIZE.Size = new System.Drawing.Size(43, 23);
       this.B_SIZE.TabIndex = 1004;
       this.B_SIZE.Text = "SIZE";
-      this.toolTip1.SetToolTip((Control) this.B_SIZE, "Left Click: Save Size and Location of Form\r\nRight Click: Toggle ScrollBars ON/OFF");
-      this.toolTip2.SetToolTip((Control) this.B_SIZE, "Different Sizes Can Be Saved for Different Purposesr:\r\nMinimal Mode\r\nNormal Mode\r\nDebug Mode\r\nEtc.");
+      this.toolTip1.SetToolTip(this.B_SIZE, "Left Click: Save Size and Location of Form\r\nRight Click: Toggle ScrollBars ON/OFF");
+      this.toolTip2.SetToolTip(this.B_SIZE, "Different Sizes Can Be Saved for Different Purposesr:\r\nMinimal Mode\r\nNormal Mode\r\nDebug Mode\r\nEtc.");
       this.B_SIZE.UseVisualStyleBackColor = true;
       this.B_SIZE.Click += new EventHandler(this.B_SIZE_Click);
       this.B_SIZE.MouseUp += new MouseEventHandler(this.B_SIZE_MouseUp);
@@ -439,7 +439,7 @@ namespace CalveTix
       this.B_GrabFreqAndModeSplit.Size = new System.Drawing.Size(31, 64);
       this.B_GrabFreqAndModeSplit.TabIndex = 1005;
       this.B_GrabFreqAndModeSplit.Text = "C O P Y";
-      this.toolTip1.SetToolTip((Control) this.B_GrabFreqAndModeSplit, "Grab Displayed Frequency and Mode For Split");
+      this.toolTip1.SetToolTip(this.B_GrabFreqAndModeSplit, "Grab Displayed Frequency and Mode For Split");
       this.B_GrabFreqAndModeSplit.UseVisualStyleBackColor = true;
       this.B_GrabFreqAndModeSplit.Click += new EventHandler(this.B_GrabFreqAndModeSplit_Click);
       // toolTip2
@@ -463,7 +463,7 @@ namespace CalveTix
       this.L_LogFilename.Name = "L_LogFilename";
       this.L_LogFilename.Size = new System.Drawing.Size(89, 13);
       this.L_LogFilename.TabIndex = 999;
-      this.L_LogFilename.Tag = (object) "";
+      this.L_LogFilename.Tag = "";
       this.L_LogFilename.Text = "Log Filename=";
       this.L_XCVR_CAT_Source.AutoSize = true;
       this.L_XCVR_CAT_Source.Font = new System.Drawing.Font("Arial Narrow", 12f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -484,7 +484,7 @@ namespace CalveTix
       this.L_XCVR_FLDIGI_Modem.Text = "MODEM:";
       this.L_XCVR_FLDIGI_Modem.TextAlign = ContentAlignment.MiddleRight;
       this.MS_Configure.Dock = DockStyle.None;
-      this.MS_Configure.Items.AddRange(new ToolStripItem[1] { (ToolStripItem) this.MSI_Configure });
+      this.MS_Configure.Items.AddRange(new ToolStripItem[1] { this.MSI_Configure });
       this.MS_Configure.Location = new System.Drawing.Point(172, 0);
       this.MS_Configure.Name = "MS_Configure";
       this.MS_Configure.Size = new System.Drawing.Size(80, 24);
@@ -492,17 +492,17 @@ namespace CalveTix
       this.MS_Configure.Text = "menuStrip1";
       this.MSI_Configure.DropDownItems.AddRange(new ToolStripItem[7]
       {
-        (ToolStripItem) this.MSI_Configure_EditConfigFile,
-        (ToolStripItem) this.MSI_Configure_ResetConfigFile,
-        (ToolStripItem) this.MSI_Configure_ARRL_LoTW_Login,
-        (ToolStripItem) this.MSI_Configure_QRZ_Login,
-        (ToolStripItem) this.MSI_Configure_Station,
-        (ToolStripItem) this.MSI_Configure_Emissions,
-        (ToolStripItem) this.MSI_Configure_Frequencies
+        this.MSI_Configure_EditConfigFile,
+        this.MSI_Configure_ResetConfigFile,
+        this.MSI_Configure_ARRL_LoTW_Login,
+        this.MSI_Configure_QRZ_Login,
+        this.MSI_Configure_Station,
+        this.MSI_Configure_Emissions,
+        this.MSI_Configure_Frequencies
       });
       this.MSI_Configure.Name = "MSI_Configure";
       this.MSI_Configure.Size = new System.Drawing.Size(72, 20);
-      this.MSI_Configure.Tag = (object) "MAIN";
+      this.MSI_Configure.Tag = "MAIN";
       this.MSI_Configure.Text = "Configure";
       this.MSI_Configure_EditConfigFile.Name = "MSI_Configure_EditConfigFile";
       this.MSI_Configure_EditConfigFile.Size = new System.Drawing.Size(169, 22);
@@ -574,7 +574,7 @@ namespace CalveTix
       this.CK_N1MM_LogQSOs.Name = "CK_N1MM_LogQSOs";
       this.CK_N1MM_LogQSOs.Size = new System.Drawing.Size(75, 17);
       this.CK_N1MM_LogQSOs.TabIndex = 68;
-      this.CK_N1MM_LogQSOs.Tag = (object) "";
+      this.CK_N1MM_LogQSOs.Tag = "";
       this.CK_N1MM_LogQSOs.Text = "Log QSOs";
       this.CK_N1MM_LogQSOs.UseVisualStyleBackColor = true;
       this.CK_N1MM_NOAA.AutoSize = true;
@@ -582,7 +582,7 @@ namespace CalveTix
       this.CK_N1MM_NOAA.Name = "CK_N1MM_NOAA";
       this.CK_N1MM_NOAA.Size = new System.Drawing.Size(56, 17);
       this.CK_N1MM_NOAA.TabIndex = 70;
-      this.CK_N1MM_NOAA.Tag = (object) "";
+      this.CK_N1MM_NOAA.Tag = "";
       this.CK_N1MM_NOAA.Text = "NOAA";
       this.CK_N1MM_NOAA.UseVisualStyleBackColor = true;
       this.CK_N1MM_QRZ.AutoSize = true;
@@ -590,7 +590,7 @@ namespace CalveTix
       this.CK_N1MM_QRZ.Name = "CK_N1MM_QRZ";
       this.CK_N1MM_QRZ.Size = new System.Drawing.Size(72, 17);
       this.CK_N1MM_QRZ.TabIndex = 69;
-      this.CK_N1MM_QRZ.Tag = (object) "";
+      this.CK_N1MM_QRZ.Tag = "";
       this.CK_N1MM_QRZ.Text = "QRZ.com";
       this.CK_N1MM_QRZ.UseVisualStyleBackColor = true;
       this.CK_N1MM_RigInfo.AutoSize = true;
@@ -600,7 +600,7 @@ namespace CalveTix
       this.CK_N1MM_RigInfo.Name = "CK_N1MM_RigInfo";
       this.CK_N1MM_RigInfo.Size = new System.Drawing.Size(63, 17);
       this.CK_N1MM_RigInfo.TabIndex = 67;
-      this.CK_N1MM_RigInfo.Tag = (object) "";
+      this.CK_N1MM_RigInfo.Tag = "";
       this.CK_N1MM_RigInfo.Text = "Rig Info";
       this.CK_N1MM_RigInfo.UseVisualStyleBackColor = true;
       this.CK_Display_UDP_Packets.AutoSize = true;
@@ -608,7 +608,7 @@ namespace CalveTix
       this.CK_Display_UDP_Packets.Name = "CK_Display_UDP_Packets";
       this.CK_Display_UDP_Packets.Size = new System.Drawing.Size(128, 17);
       this.CK_Display_UDP_Packets.TabIndex = 64;
-      this.CK_Display_UDP_Packets.Tag = (object) "";
+      this.CK_Display_UDP_Packets.Tag = "";
       this.CK_Display_UDP_Packets.Text = "Display UDP Packets";
       this.CK_Display_UDP_Packets.UseVisualStyleBackColor = true;
       this.L_PRIRENIA.AutoSize = true;
@@ -632,7 +632,7 @@ namespace CalveTix
       this.CK_PRIRENIA_RigInfo.Name = "CK_PRIRENIA_RigInfo";
       this.CK_PRIRENIA_RigInfo.Size = new System.Drawing.Size(63, 17);
       this.CK_PRIRENIA_RigInfo.TabIndex = 66;
-      this.CK_PRIRENIA_RigInfo.Tag = (object) "";
+      this.CK_PRIRENIA_RigInfo.Tag = "";
       this.CK_PRIRENIA_RigInfo.Text = "Rig Info";
       this.CK_PRIRENIA_RigInfo.UseVisualStyleBackColor = true;
       this.CK_FLDIGI_RigInfo.AutoSize = true;
@@ -642,7 +642,7 @@ namespace CalveTix
       this.CK_FLDIGI_RigInfo.Name = "CK_FLDIGI_RigInfo";
       this.CK_FLDIGI_RigInfo.Size = new System.Drawing.Size(63, 17);
       this.CK_FLDIGI_RigInfo.TabIndex = 65;
-      this.CK_FLDIGI_RigInfo.Tag = (object) "";
+      this.CK_FLDIGI_RigInfo.Tag = "";
       this.CK_FLDIGI_RigInfo.Text = "Rig Info";
       this.CK_FLDIGI_RigInfo.UseVisualStyleBackColor = true;
       this.CK_N1MM_Simulator.AutoSize = true;
@@ -650,7 +650,7 @@ namespace CalveTix
       this.CK_N1MM_Simulator.Name = "CK_N1MM_Simulator";
       this.CK_N1MM_Simulator.Size = new System.Drawing.Size(104, 17);
       this.CK_N1MM_Simulator.TabIndex = 63;
-      this.CK_N1MM_Simulator.Tag = (object) "";
+      this.CK_N1MM_Simulator.Tag = "";
       this.CK_N1MM_Simulator.Text = "N1MM Simulator";
       this.CK_N1MM_Simulator.UseVisualStyleBackColor = true;
       this.L_TEST.AutoSize = true;
@@ -665,7 +665,7 @@ namespace CalveTix
       this.CK_Multithreading.Name = "CK_Multithreading";
       this.CK_Multithreading.Size = new System.Drawing.Size(92, 17);
       this.CK_Multithreading.TabIndex = 1000;
-      this.CK_Multithreading.Tag = (object) "";
+      this.CK_Multithreading.Tag = "";
       this.CK_Multithreading.Text = "Multithreading";
       this.CK_Multithreading.UseVisualStyleBackColor = true;
       this.L_RadioService.AutoSize = true;
@@ -685,133 +685,133 @@ namespace CalveTix
       this.AutoScaleMode = AutoScaleMode.Font;
       this.AutoScroll = true;
       this.ClientSize = new System.Drawing.Size(1089, 738);
-      this.Controls.Add((Control) this.B_GrabFreqAndModeSplit);
-      this.Controls.Add((Control) this.B_SIZE);
-      this.Controls.Add((Control) this.TW_SIZE);
-      this.Controls.Add((Control) this.L_PollingRate);
-      this.Controls.Add((Control) this.L_RadioService);
-      this.Controls.Add((Control) this.CK_Multithreading);
-      this.Controls.Add((Control) this.B_Options_LOG);
-      this.Controls.Add((Control) this.L_TEST);
-      this.Controls.Add((Control) this.B_Options_SIM);
-      this.Controls.Add((Control) this.CK_N1MM_Simulator);
-      this.Controls.Add((Control) this.B_Options_CAT);
-      this.Controls.Add((Control) this.B_Options_OFF);
-      this.Controls.Add((Control) this.CK_FLDIGI_RigInfo);
-      this.Controls.Add((Control) this.CK_PRIRENIA_RigInfo);
-      this.Controls.Add((Control) this.label2);
-      this.Controls.Add((Control) this.L_PRIRENIA);
-      this.Controls.Add((Control) this.CK_Display_UDP_Packets);
-      this.Controls.Add((Control) this.CK_N1MM_RigInfo);
-      this.Controls.Add((Control) this.CK_N1MM_QRZ);
-      this.Controls.Add((Control) this.CK_N1MM_NOAA);
-      this.Controls.Add((Control) this.CK_N1MM_LogQSOs);
-      this.Controls.Add((Control) this.L_N1MM);
-      this.Controls.Add((Control) this.B_MasterPrefix_1);
-      this.Controls.Add((Control) this.B_QueueQSL);
-      this.Controls.Add((Control) this.L_QSY);
-      this.Controls.Add((Control) this.T_QSY);
-      this.Controls.Add((Control) this.B_FLDIGI);
-      this.Controls.Add((Control) this.B_ZKS);
-      this.Controls.Add((Control) this.B_CAT);
-      this.Controls.Add((Control) this.B_Display);
-      this.Controls.Add((Control) this.B_Grid);
-      this.Controls.Add((Control) this.B_Search);
-      this.Controls.Add((Control) this.B_AutoFill);
-      this.Controls.Add((Control) this.B_HAM_Mode);
-      this.Controls.Add((Control) this.B_MARS_Mode);
-      this.Controls.Add((Control) this.B_QSO_Mode);
-      this.Controls.Add((Control) this.B_QSL_Mode);
-      this.Controls.Add((Control) this.B_GrabFLDIGI);
-      this.Controls.Add((Control) this.B_NewDB);
-      this.Controls.Add((Control) this.B_UDP_Polling);
-      this.Controls.Add((Control) this.B_GrabDigitalMode);
-      this.Controls.Add((Control) this.L_XCVR_FLDIGI_Modem);
-      this.Controls.Add((Control) this.T_XCVR_FLDIGI_Modem);
-      this.Controls.Add((Control) this.L_XCVR_CAT_Source);
-      this.Controls.Add((Control) this.T_XCVR_CAT_Source);
-      this.Controls.Add((Control) this.L_LogFilename);
-      this.Controls.Add((Control) this.L_Display);
-      this.Controls.Add((Control) this.SS_IP);
-      this.Controls.Add((Control) this.TW_PollingRate);
-      this.Controls.Add((Control) this.B_NOAA_Propagation_1);
-      this.Controls.Add((Control) this.B_QRZ_1);
-      this.Controls.Add((Control) this.L_OpenClosedMode);
-      this.Controls.Add((Control) this.L_DirtyCleanMode);
-      this.Controls.Add((Control) this.B_PrintQSL);
-      this.Controls.Add((Control) this.L_MARS_HAM_Mode);
-      this.Controls.Add((Control) this.B_RowProperties);
-      this.Controls.Add((Control) this.B_BindingNavigatorPosition);
-      this.Controls.Add((Control) this.B_DataGridPosition);
-      this.Controls.Add((Control) this.B_CLR);
-      this.Controls.Add((Control) this.B_Edit_QSO);
-      this.Controls.Add((Control) this.B_New_QSO);
-      this.Controls.Add((Control) this.B_UndoDB);
-      this.Controls.Add((Control) this.BN_QSO);
-      this.Controls.Add((Control) this.CB_XCVR);
-      this.Controls.Add((Control) this.L_XCVR);
-      this.Controls.Add((Control) this.L_XCVR_RX_Freq);
-      this.Controls.Add((Control) this.T_XCVR_RX_FREQ);
-      this.Controls.Add((Control) this.B_OFF_EQ_ON);
-      this.Controls.Add((Control) this.B_Save_QSO);
-      this.Controls.Add((Control) this.B_Undo_QSO);
-      this.Controls.Add((Control) this.B_ShowProperties);
-      this.Controls.Add((Control) this.L_MODE_GROUP);
-      this.Controls.Add((Control) this.L_SUB_MODE);
-      this.Controls.Add((Control) this.L_MODE_2);
-      this.Controls.Add((Control) this.COL_USER_DEFINED_0);
-      this.Controls.Add((Control) this.COL_USER_DEFINED_1);
-      this.Controls.Add((Control) this.B_Clear_QSO);
-      this.Controls.Add((Control) this.L_EditViewMode);
-      this.Controls.Add((Control) this.L_QSO_QSL_Mode);
-      this.Controls.Add((Control) this.B_GrabSignalLevel);
-      this.Controls.Add((Control) this.B_GrabFreqAndMode);
-      this.Controls.Add((Control) this.B_NOW_OFF);
-      this.Controls.Add((Control) this.B_NOW_ON);
-      this.Controls.Add((Control) this.B_NOW_ON_and_OFF);
-      this.Controls.Add((Control) this.L_XCVR_SignalLevel);
-      this.Controls.Add((Control) this.L_XCVR_MemoryName);
-      this.Controls.Add((Control) this.T_XCVR_SignalLevel);
-      this.Controls.Add((Control) this.T_XCVR_MemoryName);
-      this.Controls.Add((Control) this.L_XCVR_Memory_NR);
-      this.Controls.Add((Control) this.L_XCVR_FreqSource);
-      this.Controls.Add((Control) this.T_XCVR_FreqSource);
-      this.Controls.Add((Control) this.T_XCVR_MemoryNR);
-      this.Controls.Add((Control) this.L_XCVR_EmissionMode);
-      this.Controls.Add((Control) this.T_XCVR_EmissionMode);
-      this.Controls.Add((Control) this.L_XCVR_TRX_Freq);
-      this.Controls.Add((Control) this.T_XCVR_TX_FREQ);
-      this.Controls.Add((Control) this.COL_NOTES);
-      this.Controls.Add((Control) this.L_NOTES);
-      this.Controls.Add((Control) this.COL_COMMENT);
-      this.Controls.Add((Control) this.L_Comment);
-      this.Controls.Add((Control) this.L_RX);
-      this.Controls.Add((Control) this.L_TX);
-      this.Controls.Add((Control) this.COL_FREQ_RX_MHZ);
-      this.Controls.Add((Control) this.L_NAME);
-      this.Controls.Add((Control) this.COL_NAME);
-      this.Controls.Add((Control) this.L_RST_SENT);
-      this.Controls.Add((Control) this.COL_RST_SENT);
-      this.Controls.Add((Control) this.L_RST_RCVD);
-      this.Controls.Add((Control) this.COL_RST_RCVD);
-      this.Controls.Add((Control) this.COL_FREQ_RX);
-      this.Controls.Add((Control) this.COL_BAND_RX);
-      this.Controls.Add((Control) this.L_MODE);
-      this.Controls.Add((Control) this.COL_MODE);
-      this.Controls.Add((Control) this.L_BAND);
-      this.Controls.Add((Control) this.COL_BAND);
-      this.Controls.Add((Control) this.L_FREQ_HZ);
-      this.Controls.Add((Control) this.COL_FREQ);
-      this.Controls.Add((Control) this.L_FREQ_MHZ);
-      this.Controls.Add((Control) this.COL_FREQ_MHZ);
-      this.Controls.Add((Control) this.L_TIME_OFF);
-      this.Controls.Add((Control) this.COL_TIME_OFF);
-      this.Controls.Add((Control) this.L_TIME_ON);
-      this.Controls.Add((Control) this.COL_TIME_ON);
-      this.Controls.Add((Control) this.L_CALL);
-      this.Controls.Add((Control) this.COL_CALL);
-      this.Controls.Add((Control) this.L_STATION_CALLSIGN);
-      this.Controls.Add((Control) this.COL_STATION_CALLSIGN);
+      this.Controls.Add(this.B_GrabFreqAndModeSplit);
+      this.Controls.Add(this.B_SIZE);
+      this.Controls.Add(this.TW_SIZE);
+      this.Controls.Add(this.L_PollingRate);
+      this.Controls.Add(this.L_RadioService);
+      this.Controls.Add(this.CK_Multithreading);
+      this.Controls.Add(this.B_Options_LOG);
+      this.Controls.Add(this.L_TEST);
+      this.Controls.Add(this.B_Options_SIM);
+      this.Controls.Add(this.CK_N1MM_Simulator);
+      this.Controls.Add(this.B_Options_CAT);
+      this.Controls.Add(this.B_Options_OFF);
+      this.Controls.Add(this.CK_FLDIGI_RigInfo);
+      this.Controls.Add(this.CK_PRIRENIA_RigInfo);
+      this.Controls.Add(this.label2);
+      this.Controls.Add(this.L_PRIRENIA);
+      this.Controls.Add(this.CK_Display_UDP_Packets);
+      this.Controls.Add(this.CK_N1MM_RigInfo);
+      this.Controls.Add(this.CK_N1MM_QRZ);
+      this.Controls.Add(this.CK_N1MM_NOAA);
+      this.Controls.Add(this.CK_N1MM_LogQSOs);
+      this.Controls.Add(this.L_N1MM);
+      this.Controls.Add(this.B_MasterPrefix_1);
+      this.Controls.Add(this.B_QueueQSL);
+      this.Controls.Add(this.L_QSY);
+      this.Controls.Add(this.T_QSY);
+      this.Controls.Add(this.B_FLDIGI);
+      this.Controls.Add(this.B_ZKS);
+      this.Controls.Add(this.B_CAT);
+      this.Controls.Add(this.B_Display);
+      this.Controls.Add(this.B_Grid);
+      this.Controls.Add(this.B_Search);
+      this.Controls.Add(this.B_AutoFill);
+      this.Controls.Add(this.B_HAM_Mode);
+      this.Controls.Add(this.B_MARS_Mode);
+      this.Controls.Add(this.B_QSO_Mode);
+      this.Controls.Add(this.B_QSL_Mode);
+      this.Controls.Add(this.B_GrabFLDIGI);
+      this.Controls.Add(this.B_NewDB);
+      this.Controls.Add(this.B_UDP_Polling);
+      this.Controls.Add(this.B_GrabDigitalMode);
+      this.Controls.Add(this.L_XCVR_FLDIGI_Modem);
+      this.Controls.Add(this.T_XCVR_FLDIGI_Modem);
+      this.Controls.Add(this.L_XCVR_CAT_Source);
+      this.Controls.Add(this.T_XCVR_CAT_Source);
+      this.Controls.Add(this.L_LogFilename);
+      this.Controls.Add(this.L_Display);
+      this.Controls.Add(this.SS_IP);
+      this.Controls.Add(this.TW_PollingRate);
+      this.Controls.Add(this.B_NOAA_Propagation_1);
+      this.Controls.Add(this.B_QRZ_1);
+      this.Controls.Add(this.L_OpenClosedMode);
+      this.Controls.Add(this.L_DirtyCleanMode);
+      this.Controls.Add(this.B_PrintQSL);
+      this.Controls.Add(this.L_MARS_HAM_Mode);
+      this.Controls.Add(this.B_RowProperties);
+      this.Controls.Add(this.B_BindingNavigatorPosition);
+      this.Controls.Add(this.B_DataGridPosition);
+      this.Controls.Add(this.B_CLR);
+      this.Controls.Add(this.B_Edit_QSO);
+      this.Controls.Add(this.B_New_QSO);
+      this.Controls.Add(this.B_UndoDB);
+      this.Controls.Add(this.BN_QSO);
+      this.Controls.Add(this.CB_XCVR);
+      this.Controls.Add(this.L_XCVR);
+      this.Controls.Add(this.L_XCVR_RX_Freq);
+      this.Controls.Add(this.T_XCVR_RX_FREQ);
+      this.Controls.Add(this.B_OFF_EQ_ON);
+      this.Controls.Add(this.B_Save_QSO);
+      this.Controls.Add(this.B_Undo_QSO);
+      this.Controls.Add(this.B_ShowProperties);
+      this.Controls.Add(this.L_MODE_GROUP);
+      this.Controls.Add(this.L_SUB_MODE);
+      this.Controls.Add(this.L_MODE_2);
+      this.Controls.Add(this.COL_USER_DEFINED_0);
+      this.Controls.Add(this.COL_USER_DEFINED_1);
+      this.Controls.Add(this.B_Clear_QSO);
+      this.Controls.Add(this.L_EditViewMode);
+      this.Controls.Add(this.L_QSO_QSL_Mode);
+      this.Controls.Add(this.B_GrabSignalLevel);
+      this.Controls.Add(this.B_GrabFreqAndMode);
+      this.Controls.Add(this.B_NOW_OFF);
+      this.Controls.Add(this.B_NOW_ON);
+      this.Controls.Add(this.B_NOW_ON_and_OFF);
+      this.Controls.Add(this.L_XCVR_SignalLevel);
+      this.Controls.Add(this.L_XCVR_MemoryName);
+      this.Controls.Add(this.T_XCVR_SignalLevel);
+      this.Controls.Add(this.T_XCVR_MemoryName);
+      this.Controls.Add(this.L_XCVR_Memory_NR);
+      this.Controls.Add(this.L_XCVR_FreqSource);
+      this.Controls.Add(this.T_XCVR_FreqSource);
+      this.Controls.Add(this.T_XCVR_MemoryNR);
+      this.Controls.Add(this.L_XCVR_EmissionMode);
+      this.Controls.Add(this.T_XCVR_EmissionMode);
+      this.Controls.Add(this.L_XCVR_TRX_Freq);
+      this.Controls.Add(this.T_XCVR_TX_FREQ);
+      this.Controls.Add(this.COL_NOTES);
+      this.Controls.Add(this.L_NOTES);
+      this.Controls.Add(this.COL_COMMENT);
+      this.Controls.Add(this.L_Comment);
+      this.Controls.Add(this.L_RX);
+      this.Controls.Add(this.L_TX);
+      this.Controls.Add(this.COL_FREQ_RX_MHZ);
+      this.Controls.Add(this.L_NAME);
+      this.Controls.Add(this.COL_NAME);
+      this.Controls.Add(this.L_RST_SENT);
+      this.Controls.Add(this.COL_RST_SENT);
+      this.Controls.Add(this.L_RST_RCVD);
+      this.Controls.Add(this.COL_RST_RCVD);
+      this.Controls.Add(this.COL_FREQ_RX);
+      this.Controls.Add(this.COL_BAND_RX);
+      this.Controls.Add(this.L_MODE);
+      this.Controls.Add(this.COL_MODE);
+      this.Controls.Add(this.L_BAND);
+      this.Controls.Add(this.COL_BAND);
+      this.Controls.Add(this.L_FREQ_HZ);
+      this.Controls.Add(this.COL_FREQ);
+      this.Controls.Add(this.L_FREQ_MHZ);
+      this.Controls.Add(this.COL_FREQ_MHZ);
+      this.Controls.Add(this.L_TIME_OFF);
+      this.Controls.Add(this.COL_TIME_OFF);
+      this.Controls.Add(this.L_TIME_ON);
+      this.Controls.Add(this.COL_TIME_ON);
+      this.Controls.Add(this.L_CALL);
+      this.Controls.Add(this.COL_CALL);
+      this.Controls.Add(this.L_STATION_CALLSIGN);
+      this.Controls.Add(this.COL_STATION_CALLSIGN);
     }
   }
 }
