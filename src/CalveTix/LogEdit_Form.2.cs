@@ -1008,12 +1008,12 @@ namespace CalveTix
             try
             {
                 double duration = Convert.ToDouble(COL_DURATION.Text);
-                // This converts minutes to seconds, but the value is then passed to the minutes
-                // slot of TimeSpan. Example: a duration of 2 gives 120, which becomes 120 minutes.
-                double durationInSeconds = duration * 60;
+                // The duration is in hours, as its tool tip says; this converts it to the minutes
+                // slot of TimeSpan. Example: a duration of 2 gives 120 minutes.
+                double durationInMinutes = duration * 60;
                 // The cast drops any fraction, rounding toward zero.
-                int seconds = (int)durationInSeconds;
-                System.TimeSpan timeToComplete = new System.TimeSpan(0, seconds, 0);
+                int minutes = (int)durationInMinutes;
+                System.TimeSpan timeToComplete = new System.TimeSpan(0, minutes, 0);
                 System.DateTime completionTime = Convert.ToDateTime(COL_TIME_ON.Text);
                 System.DateTime actualCompletion = completionTime + timeToComplete;
                 COL_TIME_OFF.Text = actualCompletion.ToString("yyyy-MM-dd HH:mm:ss");
