@@ -18,8 +18,7 @@ namespace CalveTix
   public partial class LogEdit_Form : BasicApp
   {
     /// <summary>
-    /// Every control used here must already exist. T_QSY is placed at C_Default_FormWidth, so set
-    /// that first. Controls added earlier sit above later ones.
+    /// Every control used here must already exist. Controls added earlier sit above later ones.
     /// </summary>
     private void InitializeComponentPart7()
     {
@@ -344,7 +343,7 @@ namespace CalveTix
       // T_QSY
       this.T_QSY.CharacterCasing = CharacterCasing.Upper;
       this.T_QSY.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
-      this.T_QSY.Location = new System.Drawing.Point(C_Default_FormWidth, 17);
+      this.T_QSY.Location = new System.Drawing.Point(400, 17);
       this.T_QSY.Name = "T_QSY";
       this.T_QSY.Size = new System.Drawing.Size(120, 26);
       this.T_QSY.TabIndex = 60;

@@ -650,7 +650,7 @@ namespace CalveTix
             //
             this.COL_USER_DEFINED_9_2.Font = new System.Drawing.Font(("Microsoft Sans Serif"), 8.25f, 
                 System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (((byte)(0))));
-            this.COL_USER_DEFINED_9_2.Location = new System.Drawing.Point(C_Default_FormWidth, 232);
+            this.COL_USER_DEFINED_9_2.Location = new System.Drawing.Point(400, 232);
             this.COL_USER_DEFINED_9_2.Name = "COL_USER_DEFINED_9_2";
             this.COL_USER_DEFINED_9_2.Size = new System.Drawing.Size(146, 20);
             this.COL_USER_DEFINED_9_2.TabIndex = 16;
@@ -673,7 +673,7 @@ namespace CalveTix
             //
             this.COL_USER_DEFINED_8_2.Font = new System.Drawing.Font(("Microsoft Sans Serif"), 8.25f, 
                 System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (((byte)(0))));
-            this.COL_USER_DEFINED_8_2.Location = new System.Drawing.Point(C_Default_FormWidth, 209);
+            this.COL_USER_DEFINED_8_2.Location = new System.Drawing.Point(400, 209);
             this.COL_USER_DEFINED_8_2.Name = "COL_USER_DEFINED_8_2";
             this.COL_USER_DEFINED_8_2.Size = new System.Drawing.Size(146, 20);
             this.COL_USER_DEFINED_8_2.TabIndex = 15;
@@ -696,7 +696,7 @@ namespace CalveTix
             //
             this.COL_USER_DEFINED_7_2.Font = new System.Drawing.Font(("Microsoft Sans Serif"), 8.25f, 
                 System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (((byte)(0))));
-            this.COL_USER_DEFINED_7_2.Location = new System.Drawing.Point(C_Default_FormWidth, 187);
+            this.COL_USER_DEFINED_7_2.Location = new System.Drawing.Point(400, 187);
             this.COL_USER_DEFINED_7_2.Name = "COL_USER_DEFINED_7_2";
             this.COL_USER_DEFINED_7_2.Size = new System.Drawing.Size(146, 20);
             this.COL_USER_DEFINED_7_2.TabIndex = 14;
@@ -719,7 +719,7 @@ namespace CalveTix
             //
             this.COL_USER_DEFINED_6_2.Font = new System.Drawing.Font(("Microsoft Sans Serif"), 8.25f, 
                 System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (((byte)(0))));
-            this.COL_USER_DEFINED_6_2.Location = new System.Drawing.Point(C_Default_FormWidth, 165);
+            this.COL_USER_DEFINED_6_2.Location = new System.Drawing.Point(400, 165);
             this.COL_USER_DEFINED_6_2.Name = "COL_USER_DEFINED_6_2";
             this.COL_USER_DEFINED_6_2.Size = new System.Drawing.Size(146, 20);
             this.COL_USER_DEFINED_6_2.TabIndex = 13;
@@ -742,7 +742,7 @@ namespace CalveTix
             //
             this.COL_USER_DEFINED_5_2.Font = new System.Drawing.Font(("Microsoft Sans Serif"), 8.25f, 
                 System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (((byte)(0))));
-            this.COL_USER_DEFINED_5_2.Location = new System.Drawing.Point(C_Default_FormWidth, 143);
+            this.COL_USER_DEFINED_5_2.Location = new System.Drawing.Point(400, 143);
             this.COL_USER_DEFINED_5_2.Name = "COL_USER_DEFINED_5_2";
             this.COL_USER_DEFINED_5_2.Size = new System.Drawing.Size(146, 20);
             this.COL_USER_DEFINED_5_2.TabIndex = 12;
@@ -765,7 +765,7 @@ namespace CalveTix
             //
             this.COL_USER_DEFINED_4_2.Font = new System.Drawing.Font(("Microsoft Sans Serif"), 8.25f, 
                 System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (((byte)(0))));
-            this.COL_USER_DEFINED_4_2.Location = new System.Drawing.Point(C_Default_FormWidth, 121);
+            this.COL_USER_DEFINED_4_2.Location = new System.Drawing.Point(400, 121);
             this.COL_USER_DEFINED_4_2.Name = "COL_USER_DEFINED_4_2";
             this.COL_USER_DEFINED_4_2.Size = new System.Drawing.Size(146, 20);
             this.COL_USER_DEFINED_4_2.TabIndex = 11;
@@ -788,7 +788,7 @@ namespace CalveTix
             //
             this.COL_USER_DEFINED_3_2.Font = new System.Drawing.Font(("Microsoft Sans Serif"), 8.25f, 
                 System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (((byte)(0))));
-            this.COL_USER_DEFINED_3_2.Location = new System.Drawing.Point(C_Default_FormWidth, 101);
+            this.COL_USER_DEFINED_3_2.Location = new System.Drawing.Point(400, 101);
             this.COL_USER_DEFINED_3_2.Name = "COL_USER_DEFINED_3_2";
             this.COL_USER_DEFINED_3_2.Size = new System.Drawing.Size(146, 20);
             this.COL_USER_DEFINED_3_2.TabIndex = 10;
@@ -811,7 +811,7 @@ namespace CalveTix
             //
             this.COL_USER_DEFINED_2_2.Font = new System.Drawing.Font(("Microsoft Sans Serif"), 8.25f, 
                 System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (((byte)(0))));
-            this.COL_USER_DEFINED_2_2.Location = new System.Drawing.Point(C_Default_FormWidth, 79);
+            this.COL_USER_DEFINED_2_2.Location = new System.Drawing.Point(400, 79);
             this.COL_USER_DEFINED_2_2.Name = "COL_USER_DEFINED_2_2";
             this.COL_USER_DEFINED_2_2.Size = new System.Drawing.Size(146, 20);
             this.COL_USER_DEFINED_2_2.TabIndex = 9;
@@ -833,7 +833,7 @@ namespace CalveTix
             //
             this.COL_USER_DEFINED_1_2.Font = new System.Drawing.Font(("Microsoft Sans Serif"), 8.25f, 
                 System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (((byte)(0))));
-            this.COL_USER_DEFINED_1_2.Location = new System.Drawing.Point(C_Default_FormWidth, 57);
+            this.COL_USER_DEFINED_1_2.Location = new System.Drawing.Point(400, 57);
             this.COL_USER_DEFINED_1_2.Name = "COL_USER_DEFINED_1_2";
             this.COL_USER_DEFINED_1_2.Size = new System.Drawing.Size(146, 20);
             this.COL_USER_DEFINED_1_2.TabIndex = 8;
@@ -856,7 +856,7 @@ namespace CalveTix
             //
             this.COL_USER_DEFINED_0_2.Font = new System.Drawing.Font(("Microsoft Sans Serif"), 8.25f, 
                 System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (((byte)(0))));
-            this.COL_USER_DEFINED_0_2.Location = new System.Drawing.Point(C_Default_FormWidth, 35);
+            this.COL_USER_DEFINED_0_2.Location = new System.Drawing.Point(400, 35);
             this.COL_USER_DEFINED_0_2.Name = "COL_USER_DEFINED_0_2";
             this.COL_USER_DEFINED_0_2.Size = new System.Drawing.Size(146, 20);
             this.COL_USER_DEFINED_0_2.TabIndex = 7;

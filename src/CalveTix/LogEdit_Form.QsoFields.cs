@@ -382,7 +382,7 @@ namespace CalveTix
             // T_XCVR_TX_FREQ
             // 
             this.T_XCVR_TX_FREQ.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.T_XCVR_TX_FREQ.Location = new Point(C_Default_FormWidth, 40);
+            this.T_XCVR_TX_FREQ.Location = new Point(400, 40);
             this.T_XCVR_TX_FREQ.Name = "T_XCVR_TX_FREQ";
             this.T_XCVR_TX_FREQ.ReadOnly = true;
             this.T_XCVR_TX_FREQ.Size = new Size(120, 26);
@@ -739,7 +739,7 @@ namespace CalveTix
             // T_XCVR_RX_FREQ
             // 
             this.T_XCVR_RX_FREQ.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.T_XCVR_RX_FREQ.Location = new Point(C_Default_FormWidth, 65);
+            this.T_XCVR_RX_FREQ.Location = new Point(400, 65);
             this.T_XCVR_RX_FREQ.Name = "T_XCVR_RX_FREQ";
             this.T_XCVR_RX_FREQ.ReadOnly = true;
             this.T_XCVR_RX_FREQ.Size = new Size(120, 26);
