@@ -762,8 +762,8 @@ namespace CalveTix {
 
       DisplayFunction("Edit QSO");
 
-      // The binding navigator position is used as the row index into the first table, so it must
-      // lie inside that table's row range or the indexer throws.
+      // The binding navigator position is used as the row index into the first table; an empty log
+      // has position -1 and no row.
       int myCurrentRow = BN_QSO.BindingSource.Position;
       DataTable dtable = m_DataSet.Tables[0];
       DataRow drow = myCurrentRow >= 0 ? dtable.Rows[myCurrentRow] : null;

@@ -101,7 +101,7 @@ namespace DRADAVAN
             // Create a request for the URL.
 
             WebRequest MyHWR;
-            // Unlike HTML_Get, this takes the URL as a parameter and returns APP_Error_Exception
+            // Unlike HTML_Get, this takes the URL as a parameter. Both return APP_Error_Exception
             // on failure.
             WebResponse MyHWResponse;
 
