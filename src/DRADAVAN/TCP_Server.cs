@@ -239,13 +239,13 @@ namespace DRADAVAN
                 // split or merged across callbacks; 0 means the peer closed.
                 try
                 {
-                while ((bytesReceived       = m_TCP_ServerReceiveStream.Read(m_ReceiveBuffer, 0, m_ReceiveBuffer.Length)) != 0)
-                {
-                    // ASCII decoding turns bytes above 127 into '?'.
-                    incomingMessage = System.Text.Encoding.ASCII.GetString(m_ReceiveBuffer, 0, bytesReceived);
-                    if (m_ReceiveRoutine != null)
-                        m_ReceiveRoutine(incomingMessage);
-                }
+                    while ((bytesReceived       = m_TCP_ServerReceiveStream.Read(m_ReceiveBuffer, 0, m_ReceiveBuffer.Length)) != 0)
+                    {
+                        // ASCII decoding turns bytes above 127 into '?'.
+                        incomingMessage = System.Text.Encoding.ASCII.GetString(m_ReceiveBuffer, 0, bytesReceived);
+                        if (m_ReceiveRoutine != null)
+                            m_ReceiveRoutine(incomingMessage);
+                    }
                 }
                 catch (System.IO.IOException)
                 {
