@@ -307,7 +307,8 @@ namespace DRADAVAN
 
             // Short type names come from cutting this prefix. A control whose type lies outside
             // System.Windows.Forms keeps its full type name.
-            int SWFlen = "System.Windows.Forms.".Length;
+            string SWFprefix = "System.Windows.Forms.";
+            int SWFlen = SWFprefix.Length;
 
             // Only direct children of the form and controls on TabControl pages are visited.
             // Controls inside GroupBox or Panel children are not reached.
@@ -319,7 +320,7 @@ namespace DRADAVAN
                 theControlTypeName = theControlType.ToString(); // Long name (begins with "System.Windows.Forms.").
                 // The TabControl itself is never matched against the lists; only its pages'
                 // children are.
-                theControlTypeSubName = theControlTypeName.StartsWith("System.Windows.Forms.") ? theControlTypeName.Substring(SWFlen) : theControlTypeName;   // Short name.
+                theControlTypeSubName = theControlTypeName.StartsWith(SWFprefix) ? theControlTypeName.Substring(SWFlen) : theControlTypeName;   // Short name.
                 //
                 if (theControlTypeSubName == "TabControl")
                 {
@@ -338,7 +339,7 @@ namespace DRADAVAN
                         theTabTypeName = theTabType.ToString();
                         //
                         // TabPage type contains subname!
-                        string mySubName = theTabTypeName.StartsWith("System.Windows.Forms.") ? theTabTypeName.Substring(SWFlen) : theTabTypeName;
+                        string mySubName = theTabTypeName.StartsWith(SWFprefix) ? theTabTypeName.Substring(SWFlen) : theTabTypeName;
                         //
                         if (mySubName == "TabPage")
                         {
@@ -359,7 +360,7 @@ namespace DRADAVAN
                                 theTagName = theTabControl.Name;
                                 theControlType = theTabControl.GetType();
                                 theControlTypeName = theControlType.ToString(); // Long name (begins with "System.Windows.Forms.").
-                                theControlTypeSubName = theControlTypeName.StartsWith("System.Windows.Forms.") ? theControlTypeName.Substring(SWFlen) : theControlTypeName; // Short name.
+                                theControlTypeSubName = theControlTypeName.StartsWith(SWFprefix) ? theControlTypeName.Substring(SWFlen) : theControlTypeName; // Short name.
                                 // Exclusion by name wins over inclusion by both type and name.
                                 if (
                                    (searchControlTypes.Contains(theControlTypeSubName) || includedNames.Contains(theTagName))
