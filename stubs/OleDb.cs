@@ -78,7 +78,7 @@ namespace System.Data.OleDb
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
             Connection = connection;
-            m_Command = new SqliteCommand(s_DateLiteral.Replace(cmdText, m => m.Groups[1].Success ? DateLiteral(m.Groups[1].Value, m.Value) : m.Value), connection.m_Sqlite);
+            m_Command = new SqliteCommand(s_DateLiteral.Replace(cmdText, m => m.Groups[1].Success ? DateLiteral(m.Groups[1].Value, m.Value, CultureInfo.InvariantCulture, CultureInfo.GetCultureInfo("en-GB")) : m.Value), connection.m_Sqlite);
         }
 
         public OleDbConnection Connection { get; private set; }
@@ -94,8 +94,9 @@ namespace System.Data.OleDb
 
         public void Dispose() { m_Command.Dispose(); }
 
-        // Access reads date/time and yes/no text (as DataRow values print in the current culture) into such
-        // columns of an UPDATE or INSERT; SQLite keeps the text, so it is written as ISO date text or 1/0.
+        // Access reads date/time, yes/no and number text (as DataRow values print in the current culture) into
+        // such columns of an UPDATE or INSERT; SQLite keeps the text, so it is written as ISO date text, 1/0 or
+        // an invariant number.
         private string TypedLiterals(string theSql)
         {
             Match myMatch = s_Update.Match(theSql);
@@ -124,15 +125,20 @@ namespace System.Data.OleDb
             if (!theLiteral.StartsWith("'")) return theLiteral;
             string myText = theLiteral.Substring(1, theLiteral.Length - 2).Replace("''", "'");
             bool myBool;
-            if (theType == typeof(DateTime)) return DateLiteral(myText, theLiteral);
+            if (theType == typeof(DateTime)) return DateLiteral(myText, theLiteral, CultureInfo.CurrentCulture);
             if (theType == typeof(bool) && bool.TryParse(myText, out myBool)) return myBool ? "1" : "0";
+            double myNumber;
+            if ((theType == typeof(double) || theType == typeof(float) || theType == typeof(decimal)) && double.TryParse(myText, NumberStyles.Float, CultureInfo.CurrentCulture, out myNumber))
+                return myNumber.ToString("R", CultureInfo.InvariantCulture);
             return theLiteral;
         }
 
-        private static string DateLiteral(string theText, string theLiteral)
+        // Access reads a #date# literal as month/day/year (day/month/year only where that can't be a date),
+        // whatever the machine's culture, and date text written into a date column in the machine's culture.
+        private static string DateLiteral(string theText, string theLiteral, params CultureInfo[] theCultures)
         {
-            DateTime myDate;
-            if (!DateTime.TryParse(theText, CultureInfo.CurrentCulture, DateTimeStyles.None, out myDate)) return theLiteral;
+            DateTime myDate = DateTime.MinValue;
+            if (!theCultures.Any(c => DateTime.TryParse(theText, c, DateTimeStyles.None, out myDate))) return theLiteral;
             return "'" + myDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
         }
     }

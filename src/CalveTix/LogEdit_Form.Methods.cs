@@ -699,12 +699,11 @@ namespace CalveTix
         //---------------------------------------------
         {
             // Get Selections for this Configuration
-            string myStation     = this.CB_SelectStn.SelectedItem.ToString();
-            // SelectedItem must not be null for any of the four boxes; an empty choice shows up as
-            // "".
-            string myRig         = this.CB_SelectRig.SelectedItem.ToString();
-            string myAntenna     = this.CB_SelectAnt.SelectedItem.ToString();
-            string myAmplifier   = this.CB_SelectAmp.SelectedItem.ToString();
+            string myStation     = Convert.ToString(this.CB_SelectStn.SelectedItem);
+            // A box with nothing picked gives "", as the empty first item does.
+            string myRig         = Convert.ToString(this.CB_SelectRig.SelectedItem);
+            string myAntenna     = Convert.ToString(this.CB_SelectAnt.SelectedItem);
+            string myAmplifier   = Convert.ToString(this.CB_SelectAmp.SelectedItem);
 
             // Save in Configuration File
             DRADAVAN.Globals.ConfigFile.SetParameter("StationConfig", "Station",    myStation,   "", 41);

@@ -629,8 +629,8 @@ namespace CalveTix
             string TX_DateTime = connectDate_Text + " " + connectTime_Text;
             string RX_DateTime = diconnectDate_Text + " " + diconnectTime_Text;
             // The "RMS: " prefix is removed and the trailing '@' and spaces are trimmed, leaving
-            // only the station callsign.
-            string Callsign    = operatorName_Name.Substring("RMS: ".Length).Trim(new Char[]{'@',' '});
+            // only the station callsign; a connect line without an RMS entry gives "".
+            string Callsign    = (operatorName_Name.Length > 0) ? operatorName_Name.Substring("RMS: ".Length).Trim(new Char[]{'@',' '}) : "";
             string Frequency   = System.Text.RegularExpressions.Regex.Match(frequency_area, frq, System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value;                
             
             MatchCollection received_matches = System.Text.RegularExpressions.Regex.Matches(theWinlinkSessionText, rcv, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
@@ -648,8 +648,8 @@ namespace CalveTix
             COL_NAME_1        .Text = Callsign;
             COL_NAME_2        .Text = Callsign;
 
-            // The dial value is taken as kHz, so "14096.5" becomes 14096500 Hz.
-            double theFreqD_kHz = Convert.ToDouble(Frequency);
+            // The dial value is taken as kHz, so "14096.5" becomes 14096500 Hz; no dial value gives 0.
+            double theFreqD_kHz = (Frequency.Length > 0) ? Convert.ToDouble(Frequency, System.Globalization.CultureInfo.InvariantCulture) : 0;
             long   theFreqL_Hz = Convert.ToInt64(theFreqD_kHz * 1000);
             
             COL_FREQ          .Text = theFreqL_Hz.ToString();      

@@ -566,6 +566,7 @@ namespace DRADAVAN
             theResult = theResult + string.Format("DataSet Name={0}\r\n", theDataSet.DataSetName);
             DataTable m_ActiveTable;
             int thePrimaryKeyIndex;
+            DatabaseError theSaveError = DatabaseError.OK;
 
             for (int TableCount = 0; TableCount < theDataSet.Tables.Count; TableCount++)
             {
@@ -577,19 +578,22 @@ namespace DRADAVAN
                 // key column is used in the WHERE clauses.
                 thePrimaryKeyIndex = m_ActiveTable.PrimaryKey[0].Ordinal;
 
-                Save_DataTable_to_Database(ref theResult, ref theConnection, ref m_ActiveTable, thePrimaryKeyIndex);
+                DatabaseError theTableError = Save_DataTable_to_Database(ref theResult, ref theConnection, ref m_ActiveTable, thePrimaryKeyIndex);
+                if (theTableError != DatabaseError.OK) theSaveError = theTableError;
             }
 
             Database.Close_Connection_OLEDB(theConnection);
-            return DatabaseError.OK;
+            // OK, or the error of the last command that failed; its row stays pending.
+            return theSaveError;
         }
 
         /// <summary>
         /// Logs the key column name, then hands every row to Save_DataRow_to_Database in table
-        /// order.
+        /// order. Returns OK, or the error of the last row that failed.
         /// </summary>
-        public static void Save_DataTable_to_Database(ref string theResult, ref OleDbConnection theConnection, ref DataTable theDataTable, int thePrimaryKeyIndex)
+        public static DatabaseError Save_DataTable_to_Database(ref string theResult, ref OleDbConnection theConnection, ref DataTable theDataTable, int thePrimaryKeyIndex)
         {
+            DatabaseError eResult = DatabaseError.OK;
             DataRow theDataRow;
             string theTableName;
             string theKeyname;
@@ -610,16 +614,18 @@ namespace DRADAVAN
                 theDataRow = theDataTable.Rows[TestRow];
                 theResult = theResult + string.Format("Row[{0}] Status={1}\r\n", TestRow, theDataRow.RowState.ToString());
 
-                    Save_DataRow_to_Database(ref theResult, ref theConnection, ref theDataRow, thePrimaryKeyIndex);
+                DatabaseError eRow = Save_DataRow_to_Database(ref theResult, ref theConnection, ref theDataRow, thePrimaryKeyIndex);
+                if (eRow != DatabaseError.OK) eResult = eRow;
                 if (theDataRow.RowState == DataRowState.Detached) TestRow--;
             }
 
             theResult = theResult + "Save table=" + theTableName + "\r\n";
+            return eResult;
         }
 
-        public static void Save_DataRow_to_Database(ref string theResult, ref OleDbConnection theConnection, ref DataRow theDataRow, int thePrimaryKeyIndex)
+        public static DatabaseError Save_DataRow_to_Database(ref string theResult, ref OleDbConnection theConnection, ref DataRow theDataRow, int thePrimaryKeyIndex)
         {
-            DatabaseError eResult;
+            DatabaseError eResult = DatabaseError.OK;
 
             DataTable theDataTable = theDataRow.Table;
 
@@ -641,6 +647,7 @@ namespace DRADAVAN
                 default:
                     break;
             };
+            return eResult;
         }
 
         /// <summary>
@@ -688,13 +695,12 @@ namespace DRADAVAN
                     theCommand = string.Format("UPDATE {0} SET {1}={2} WHERE {3} = {4};", theTableName, theColumnName, theData, theKeyname, theKeyData);
                 }
 
-                // Each command's result overwrites the previous one, so only the last column's
-                // outcome is returned.
-                eResult = Schema.SQL_Command(theConnection, theCommand);
+                // A failed column's error is kept, so the row stays Modified and is sent again on
+                // the next save.
+                DatabaseError eColumn = Schema.SQL_Command(theConnection, theCommand);
+                if (eColumn != DatabaseError.OK) eResult = eColumn;
             }
-            // This runs whatever the commands returned, so the row becomes Unchanged and is not
-            // sent again on the next save.
-            theDataRow.AcceptChanges();
+            if (eResult == DatabaseError.OK) theDataRow.AcceptChanges();
 
             return eResult;
         }
@@ -708,7 +714,7 @@ namespace DRADAVAN
             string theKeyname = theDataRow.Table.Columns[thePrimaryKeyIndex].ColumnName;
 
             // The key of a Deleted row can only be read after restoring it. The row is deleted
-            // again straight after, and accepted once the DELETE is sent, so it leaves the table
+            // again straight after, and accepted once the DELETE succeeds, so it leaves the table
             // and is not sent again on the next save.
             theDataRow.RejectChanges();
             theKeyData = Format_Key_Literal(theDataTable.Columns[thePrimaryKeyIndex], theDataRow[thePrimaryKeyIndex]);
@@ -717,7 +723,7 @@ namespace DRADAVAN
             string theCommand = string.Format("DELETE FROM {0} WHERE {1} = {2};", theTableName, theKeyname, theKeyData);
 
             eResult = Schema.SQL_Command(theConnection, theCommand);
-            theDataRow.AcceptChanges();
+            if (eResult == DatabaseError.OK) theDataRow.AcceptChanges();
 
             return eResult;
         }
@@ -791,7 +797,9 @@ namespace DRADAVAN
                 }
                 else
                 {
-                    theData = theDataRow[Column].ToString();
+                    // Numbers go in bare, so they are written in invariant form: 1.5, not 1,5.
+                    // Dates are quoted text, read in the machine's culture.
+                    theData = (theDataRow[Column] is DateTime) ? theDataRow[Column].ToString() : Convert.ToString(theDataRow[Column], System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 // Now we have two options, either theDataValue == Null Value or Not
@@ -818,8 +826,8 @@ namespace DRADAVAN
             theCommand = theCommand + ");";
 
             eResult = Schema.SQL_Command(theConnection, theCommand);
-            // As with update, the row becomes Unchanged whether or not the INSERT succeeded.
-            theDataRow.AcceptChanges();
+            // As with update, a failed INSERT leaves the row Added, to be sent on the next save.
+            if (eResult == DatabaseError.OK) theDataRow.AcceptChanges();
             return eResult;
         }
 

@@ -182,7 +182,6 @@ public class BasicForm : System.Windows.Forms.Form
                                                               );
         
         DisplayHelpError (theResult);
-        DisplayStatusError (null, null);
     }
     public virtual void ControlHelpNotRequested (object sender, HelpEventArgs hlpevent)
     {

@@ -478,9 +478,9 @@ namespace DRADAVAN
 
             string theNodeText = theNode.Text;
 
-            // Everything after "Text=" up to the end of the line is kept, including a trailing
-            // "]". "[Text=File Name:]" therefore gives "[File Name:]]".
-            Match aTextExpr = Regex.Match(theNodeText, @"Text=.*", RegexOptions.IgnoreCase);
+            // What follows "Text=" up to its closing "]" is kept, so "[Text=File Name:]" gives
+            // "[File Name:]".
+            Match aTextExpr = Regex.Match(theNodeText, @"Text=[^\]]*", RegexOptions.IgnoreCase);
 
             string aMatchString = aTextExpr.Value;
 
@@ -575,11 +575,13 @@ namespace DRADAVAN
                 if (theIndexOfChildString.Length <= 0)
                     return aWindowHandle;
 
-                // Convert to int
-                uint theInt = System.Convert.ToUInt32(theIndexOfChildString);
-
-                // we have enough to get the window handle.
-                aChildHandle = (IntPtr)ExtDLL.GetChildWindowByIndex((uint)aWindowHandle, theInt);
+                // A number picks the child by its index, and a label (GetNavString's text part) by
+                // its text.
+                uint theInt;
+                if (UInt32.TryParse(theIndexOfChildString, out theInt))
+                    aChildHandle = (IntPtr)ExtDLL.GetChildWindowByIndex((uint)aWindowHandle, theInt);
+                else
+                    aChildHandle = (IntPtr)ExtDLL.GetChildWindowByKey((uint)aWindowHandle, theIndexOfChildString);
                 // A missing child stops the walk and returns the deepest window found so far, not
                 // zero, so callers cannot tell a partial match from a full one.
                 if (aChildHandle == IntPtr.Zero)

@@ -656,8 +656,9 @@ namespace DRADAVAN
 				return prefixList;
 
 			// Splitting on '/' keeps empty parts, so "W1AW/" yields "" as one part, and it sorts
-			// to the front.
-			string[] callsignSplit	= theCallsign.Split (new char[]{'/'});
+			// to the front. Portable and mobile suffixes name no place, so "DL1ABC/M" gives
+			// ["DL1ABC"] and not M, a prefix of England.
+			string[] callsignSplit	= Array.FindAll (theCallsign.Split (new char[]{'/'}), part => !Regex.IsMatch (part, @"^(P|M|MM|AM)$", RegexOptions.IgnoreCase));
 			int upperBound			= callsignSplit.GetUpperBound (0);
 			
 			string tmpPrefix		= "";

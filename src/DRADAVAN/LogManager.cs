@@ -3,6 +3,7 @@ namespace DRADAVAN
     using System.Collections;
     using System.Data;
     using System.Data.OleDb;
+    using System.Globalization;
     using System.IO;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
@@ -265,9 +266,9 @@ namespace DRADAVAN
             string LogTable = LogManager.c_HRD5_Indicator;
             string LogFields = "COL_NAME, COL_TIME_ON";
 
-            // The DateTime is formatted with the current culture inside Access #...# delimiters. A
-            // culture whose date order differs from what Jet expects can shift the cut-off date.
-            Query = string.Format("SELECT DISTINCT {0} FROM {1} " + "WHERE COL_TIME_ON >= #{2}# " + "ORDER BY COL_NAME;", LogFields,LogTable, start_date_time); 
+            // The DateTime is written in invariant form (month/day/year) inside Access #...#
+            // delimiters, as Jet reads it whatever the machine's culture.
+            Query = string.Format(CultureInfo.InvariantCulture, "SELECT DISTINCT {0} FROM {1} " + "WHERE COL_TIME_ON >= #{2}# " + "ORDER BY COL_NAME;", LogFields,LogTable, start_date_time); 
 
 
              Error = "";
@@ -298,7 +299,7 @@ namespace DRADAVAN
             string LogFields = "COL_CALL, COL_TIME_ON";
 
             // Only on-air contacts, meaning those with a band recorded, are listed.
-            Query = string.Format("SELECT DISTINCT {0} FROM {1} " + "WHERE COL_TIME_ON >= #{2}# " + "AND (COL_BAND IS NOT NULL AND COL_BAND <> '') " + "ORDER BY {0};", LogFields, LogTable, start_date_time);
+            Query = string.Format(CultureInfo.InvariantCulture, "SELECT DISTINCT {0} FROM {1} " + "WHERE COL_TIME_ON >= #{2}# " + "AND (COL_BAND IS NOT NULL AND COL_BAND <> '') " + "ORDER BY {0};", LogFields, LogTable, start_date_time);
 
 
             Error = "";
@@ -329,7 +330,7 @@ namespace DRADAVAN
 
             // This is the complement of the NET designator query: only contacts with no band,
             // newest first.
-            Query = string.Format("SELECT DISTINCT {0} FROM {1} " + "WHERE COL_TIME_ON >= #{2}# " + "AND (COL_BAND IS NULL OR COL_BAND = '') " + "ORDER BY COL_TIME_ON DESC;", LogFields, LogTable, start_date_time);
+            Query = string.Format(CultureInfo.InvariantCulture, "SELECT DISTINCT {0} FROM {1} " + "WHERE COL_TIME_ON >= #{2}# " + "AND (COL_BAND IS NULL OR COL_BAND = '') " + "ORDER BY COL_TIME_ON DESC;", LogFields, LogTable, start_date_time);
    
 
             Error = "";
@@ -508,7 +509,7 @@ namespace DRADAVAN
 
             // {1} appears twice, so the date must fall inclusively between BEGIN_DATE and
             // END_DATE. When ranges overlap, only the first row returned is used.
-            Query = String.Format("SELECT * from {0} WHERE BEGIN_DATE <= #{1}# AND END_DATE >= #{1}#", "[" + database_table_name + "]", validityDate);
+            Query = String.Format(CultureInfo.InvariantCulture, "SELECT * from {0} WHERE BEGIN_DATE <= #{1}# AND END_DATE >= #{1}#", "[" + database_table_name + "]", validityDate);
 
             DataAdapter = new OleDbDataAdapter(Query,Connection);
             CommandBuilder = new OleDbCommandBuilder(DataAdapter);
@@ -527,11 +528,11 @@ namespace DRADAVAN
             
             DataTable = DataSet.Tables[0];
 
-            // No matching period is reported as QueryError. On this path the connection is
-            // returned without being closed.
+            // No matching period is reported as QueryError, after the connection is closed.
             if (!(DataTable.Rows.Count > 0))
             {
                 theResult +=  String.Format("Error Reading Database={0}, Table={1}\r\n  Query={2}\r\n", database_filename, database_table_name, Query);
+                Database.Close_Connection_OLEDB(Connection);
                 status = DatabaseError.QueryError;
                 return status;
             }
@@ -756,8 +757,9 @@ namespace DRADAVAN
 
             }
 
-            // Reaching here means no table matched. The connection is left open and UnknownError
+            // Reaching here means no table matched. The connection is closed and UnknownError
             // stands for "not found".
+            Database.Close_Connection_OLEDB(connection);
             theDataRow = null;
             status = DatabaseError.UnknownError;
             return status;
@@ -858,6 +860,7 @@ namespace DRADAVAN
 
             }
 
+            Database.Close_Connection_OLEDB(connection);
             theDataRow = null;
             status = DatabaseError.UnknownError;
             return status;

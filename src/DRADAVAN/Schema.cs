@@ -117,6 +117,8 @@ namespace DRADAVAN
                 e = SQL_Command(m_Conn_OLEDB, theCommand);
 
             Database.Close_Connection_OLEDB(m_Conn_OLEDB);
+            // A file that didn't become a database is not left behind.
+            if (e != DatabaseError.OK) File.Delete(theDatabaseFilename);
 
             // The result of the open is returned, or of the CREATE command when the open
             // succeeded.

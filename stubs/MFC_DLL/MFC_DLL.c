@@ -14,3 +14,9 @@ char *CWnd_GetText(unsigned int hWindow, unsigned int theStringSize, const char 
 {
     return strdup("");
 }
+
+/* No window has a labelled child here, so a label finds none. */
+unsigned int GetChildWindowByKey(unsigned int hWindow, const char *theChildSearchKey)
+{
+    return 0;
+}

@@ -1,7 +1,10 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using DRADAVAN;
 using Xunit;
 
@@ -34,11 +37,20 @@ namespace CalveTix.Tests
             return t;
         }
 
-        private static void Save(string log, DataTable t)
+        private static DatabaseError Save(string log, DataTable t)
         {
             string result = "";
             DataSet ds = t.DataSet;
-            Adapter.Save_DataSet_to_Database(ref result, ref ds, log);
+            return Adapter.Save_DataSet_to_Database(ref result, ref ds, log);
+        }
+
+        /// <summary>Runs a step on a machine set to the given culture.</summary>
+        private static void InCulture(string name, Action step)
+        {
+            CultureInfo was = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+            try { step(); }
+            finally { Thread.CurrentThread.CurrentCulture = was; }
         }
 
         /// <summary>A new log from the template holding the given (call, name, time on, band) contacts.</summary>
@@ -62,6 +74,12 @@ namespace CalveTix.Tests
             string log = NewLog();
             Assert.Equal(LogType.HRD5, LogManager.Get_LogType(log));
             Assert.Equal("TABLE_HRD_CONTACTS_V01", Load(log).TableName);
+
+            // A database that SQL can't create leaves no file behind
+            string result = "";
+            string made = Path.Combine(m_Dir, "made.mdb");
+            Assert.NotEqual(DatabaseError.OK, Schema.Create_EmptyDatabase_SQL_DDL(ref result, made));
+            Assert.False(File.Exists(made));
         }
 
         [Fact]
@@ -96,6 +114,26 @@ namespace CalveTix.Tests
             Assert.Equal(false, a["COL_SWL"]);
             Assert.Equal(true, a["COL_FORCE_INIT"]);
             Assert.Equal(DBNull.Value, a["COL_QTH"]);
+
+            // A QSO whose key another program has taken meanwhile is reported and stays pending, then goes in
+            t = Load(log);
+            Schema.SQL_Command(log, "INSERT INTO TABLE_HRD_CONTACTS_V01 (COL_PRIMARY_KEY, COL_CALL) VALUES (" + (Convert.ToInt32(a["COL_PRIMARY_KEY"]) + 1) + ", 'K1JT')");
+            DataRow b = t.Rows.Add(0);
+            b["COL_CALL"] = "JA1XYZ";
+            Assert.NotEqual(DatabaseError.OK, Save(log, t));
+            Assert.Equal(DataRowState.Added, b.RowState);
+            Assert.Equal(DatabaseError.OK, Save(log, t));
+
+            // On a machine with a decimal comma, a fraction is saved as the number it is
+            InCulture("de-DE", () =>
+            {
+                t = Load(log);
+                t.Rows.Add(0)["COL_DISTANCE"] = 1234.5;
+                Assert.Equal(DatabaseError.OK, Save(log, t));
+            });
+            DataRow[] rows = Load(log).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new[] { "JA1XYZ", "K1JT", "W1AW" }, rows.Select(r => r["COL_CALL"]).OfType<string>().OrderBy(c => c));
+            Assert.Contains(1234.5, rows.Select(r => r["COL_DISTANCE"]));
         }
 
         [Fact]
@@ -109,6 +147,11 @@ namespace CalveTix.Tests
             Assert.Equal(new ArrayList { "NCS1", "NCS2" }, LogManager.Get_NCS_Callsign_List(ref result, log, day));
             Assert.Equal(new ArrayList { "AAA1XYZ" }, LogManager.Get_NET_Designator_List(ref result, log, day));
             Assert.Equal(new ArrayList { "NNN0ABC" }, LogManager.Get_OFF_AIR_Activity_List(ref result, log, day));
+
+            // On a day-first machine the cut-off stays the date it is: 2 March, not 3 February
+            DateTime cutOff = new DateTime(now.Year - 1, 3, 2);
+            log = NewLog(new object[] { "W1FEB", "NCS4", new DateTime(now.Year - 1, 2, 20), "40m" }, new object[] { "W1MAR", "NCS5", new DateTime(now.Year - 1, 3, 20), "40m" });
+            InCulture("en-GB", () => Assert.Equal(new ArrayList { "NCS5" }, LogManager.Get_NCS_Callsign_List(ref result, log, DateTime.UtcNow - cutOff)));
         }
 
         [Fact]
@@ -133,6 +176,9 @@ namespace CalveTix.Tests
                 new[] { info.m_CountryCode, info.m_CountryPrefix, info.m_DXCCname, info.m_Location, info.m_Continent, info.m_CQZone, info.m_ITUZone });
             LocationManager.CalculateCountryInfoFromCallsign(ref info, db, "JA1XYZ");
             Assert.Equal(new[] { "339", "JA", "AS-007" }, new[] { info.m_CountryCode, info.m_CountryPrefix, info.m_IOTA });
+            // A mobile station is where its call is, not in England (M)
+            LocationManager.CalculateCountryInfoFromCallsign(ref info, db, "DL1ABC/M");
+            Assert.Equal("DL", info.m_CountryPrefix);
         }
 
         [Fact]
@@ -161,6 +207,11 @@ namespace CalveTix.Tests
             Assert.Equal(DatabaseError.OK, LogManager.GetStationInfo(ref result, ref row, "HAM", "2024-05-06 07:08:09", db, table, "N0CALL"));
             Assert.Equal("N0CALL", row["STATION_CALLSIGN"]);
             Assert.Equal(DatabaseError.QueryError, LogManager.GetStationInfo(ref result, ref row, "HAM", "2030-01-01", db, table, "N0CALL"));
+
+            // On a day-first machine the date stays the one given: 6 May, not 5 June
+            Schema.SQL_Command(db, "INSERT INTO Station (BEGIN_DATE, END_DATE, STATION_CALLSIGN) VALUES (#2031-05-01#, #2031-05-31#, 'N0MAY')");
+            InCulture("en-GB", () => Assert.Equal(DatabaseError.OK, LogManager.GetStationInfo(ref result, ref row, "HAM", "2031-05-06 07:08:09", db, table, "N0CALL")));
+            Assert.Equal("N0MAY", row["STATION_CALLSIGN"]);
         }
     }
 }

@@ -223,6 +223,10 @@ namespace CalveTix.Tests
                 ComboBox stations = h.Get<ComboBox>("CB_SelectStn");
                 Assert.True(stations.Visible);
                 Assert.Contains("Portable", stations.Items.Cast<object>().Select(o => o.ToString()));
+
+                // Saved with nothing picked, the configuration is stored as empty choices
+                h.Click("B_SaveConfiguration");
+                Assert.Contains("Succeeded", h.Get<ToolStripItem>("L_Status").Text);
             }
         }
 
@@ -348,6 +352,10 @@ namespace CalveTix.Tests
                 h.Call("MainMenu_Help_TopOfHelp");
                 Assert.True(h.WaitFor(() => File.Exists(log) && File.ReadAllText(log).Contains("CalveTix.htm")));
                 Assert.StartsWith("IExplore.exe", File.ReadAllText(log));
+
+                // Context help (F1) on a field whose page is missing says so
+                h.Call("ControlHelpRequested", h.Get<TextBox>("COL_USER_DEFINED_9_2"), new HelpEventArgs(System.Drawing.Point.Empty));
+                Assert.Contains("Help File Not Available", h.Get<ToolStripItem>("L_Status").Text);
             }
         }
 
